@@ -77,7 +77,7 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
 
         private void btnConfigureStocks_Click(object sender, EventArgs e)
         {
-            var f = new Forms.FrmConfigStocks2(Enum.StocksConfigurationMode.Global, 0, "");
+            var f = new Forms.FrmConfigStocks2(Enum.StocksConfigurationMode.Common, 0, "");
             f.ShowDialog();
         }
 

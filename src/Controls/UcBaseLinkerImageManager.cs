@@ -250,12 +250,12 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
             if (_baseLinkerProductImages != null
                 && _baseLinkerProductImages.Count() > 0)
             {
-                // The picture box is refreshed only when the first entry is classed as Query. For
+                // The picture box is refreshed only when the first entry is an http(s) address. For
                 // other types it keeps whatever it showed before.
                 var imageType = ImageHelpers.GetImageStringType(_baseLinkerProductImages[0]);
 
                 //refreshed main image is default on the index 0
-                if (imageType == ImageStringType.Query)
+                if (imageType == ImageStringType.HttpUrl || imageType == ImageStringType.HttpsUrl)
                 {
                     MainImageInfo = new PictureGalleryImageInformation();
 

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using ModulBazowy;
 using Newtonsoft.Json;
 using GALBEVIA.Common.Controls;
 using GALBEVIA.Integrations.BaseLinker.Common.Entities;
@@ -14,16 +13,9 @@ using GALBEVIA.Integrations.BaseLinker.Common.Exceptions;
 using GALBEVIA.Integrations.BaseLinker.Common.ExtensionMethods;
 using GALBEVIA.Integrations.BaseLinker.Common.Helpers;
 using GALBEVIA.Integrations.BaseLinker.Common.Interface;
-using GALBEVIA.Integrations.BaseLinker.Common.Parameters;
-using GALBEVIA.Integrations.BaseLinker.GUI.Commands;
-using GALBEVIA.Integrations.BaseLinker.GUI.Configuration;
 using GALBEVIA.Integrations.BaseLinker.GUI.Events;
 using GALBEVIA.Integrations.BaseLinker.GUI.Forms;
 using GALBEVIA.Integrations.BaseLinker.Services;
-using GALBEVIA.Integrations.ExternalServices.GoogleApi.Image;
-using GALBEVIA.Integrations.ExternalServices.GoogleTranslateApi.Command.Impl;
-using GALBEVIA.Integrations.ExternalServices.GoogleTranslateApi.Constant;
-using GALBEVIA.Integrations.ExternalServices.GoogleTranslateApi.DescriptionFormatter;
 
 namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
 {
@@ -225,9 +217,9 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
             if (_article.Images != null && _article.Images.Count() > 0)
             {
                 ImageStringType type = ImageHelpers.GetImageStringType(_article.Images[0]);
-                // Only an Http or LocalFile first image is loaded. For other types the picture box
+                // Only an http(s) or LocalFile first image is loaded. For other types the picture box
                 // keeps whatever it showed before.
-                if (type == ImageStringType.Http || type == ImageStringType.LocalFile)
+                if (type == ImageStringType.HttpUrl || type == ImageStringType.HttpsUrl || type == ImageStringType.LocalFile)
                 {
                     MainImageInfo.OriginalPath = _article.Images[0];
                     MainImageInfo.TempPath = ImageHelpers.UrlToTempImageFile(_article.Images[0], "", "Origin");

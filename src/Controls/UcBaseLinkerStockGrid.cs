@@ -1,7 +1,6 @@
 using GALBEVIA.Integrations.BaseLinker.Common.Entities;
 using GALBEVIA.Integrations.BaseLinker.Common.Enums;
 using GALBEVIA.Integrations.BaseLinker.GUI.Enum;
-using GALBEVIA.Integrations.BaseLinker.GUI.Extensions;
 using GALBEVIA.Integrations.BaseLinker.GUI.Forms;
 using System;
 using System.Collections.Generic;

@@ -12,8 +12,6 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
     using System.IO;
     using System.Linq;
     using System.Windows.Forms;
-    using MB = ModulBazowy;
-    using OB = ObiektyDanych;
 
     public class UcMockControl : UserControl
     {

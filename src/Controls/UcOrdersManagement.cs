@@ -1,11 +1,10 @@
 using SelroTro.MotoCls.Models.Contractor;
-using SelroTro.MotoDB.Dtos;
 using SelroTro.Ogolne;
-using SelroTro.Ogolne.Config;
 using SelroTro.ObiektyDanych;
 using GALBEVIA.Common.Controls;
 using GALBEVIA.Integrations.BaseLinker.Common.Config;
 using GALBEVIA.Integrations.BaseLinker.Common.Entities;
+using GALBEVIA.Integrations.BaseLinker.Common.Exceptions;
 using GALBEVIA.Integrations.BaseLinker.Common.Enums;
 using GALBEVIA.Integrations.BaseLinker.Common.ExtensionMethods;
 using GALBEVIA.Integrations.BaseLinker.Common.Helpers;

@@ -409,7 +409,7 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Forms
             this.tabpProductManagement = new System.Windows.Forms.TabPage();
             this.scdCategories = new GALBEVIA.Common.Controls.MeldanoSplitContainerDotted();
             this.gbCategory = new System.Windows.Forms.GroupBox();
-            this.blCategories = new GALBEVIA.Integrations.BaseLinker.GUI.Forms.UcBaseLinkerCategories();
+            this.blCategories = new GALBEVIA.Integrations.BaseLinker.GUI.UcBaseLinkerCategories();
             this.scdArticles = new GALBEVIA.Common.Controls.MeldanoSplitContainerDotted();
             this.gbArticlesAvaibleForBaseLinker = new System.Windows.Forms.GroupBox();
             this.ucArticleIntegrationGrid = new GALBEVIA.Integrations.BaseLinker.GUI.Controls.UcArticleIntegrationGrid();

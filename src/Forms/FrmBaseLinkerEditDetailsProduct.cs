@@ -1,5 +1,4 @@
 using GALBEVIA.Integrations.BaseLinker.Common.Entities;
-using GALBEVIA.Integrations.BaseLinker.Common.Extensions;
 using GALBEVIA.Integrations.BaseLinker.Common.Helpers;
 using GALBEVIA.Integrations.BaseLinker.Common.Interface;
 using GALBEVIA.Integrations.BaseLinker.GUI.Enum;

@@ -12,7 +12,6 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using GALBEVIA.Integrations.BaseLinker.Common.Entities;
 using GALBEVIA.Integrations.BaseLinker.Common.Enums;
-using GALBEVIA.Integrations.BaseLinker.GUI.Controls.HelperClasses;
 namespace GALBEVIA.Integrations.BaseLinker.GUI.Forms
 {
     public partial class FrmConfigStocks2 : Form

@@ -1,7 +1,6 @@
 using GALBEVIA.Integrations.BaseLinker.Common.Entities;
 using GALBEVIA.Integrations.BaseLinker.Common.Enums;
 using GALBEVIA.Integrations.BaseLinker.Common.ExtensionMethods;
-using GALBEVIA.Integrations.BaseLinker.GUI.Controls.PropertyGridExtras.Attributes;
 using GALBEVIA.Integrations.BaseLinker.GUI.Controls.PropertyGridExtras.Converters;
 using System;
 using System.ComponentModel;
