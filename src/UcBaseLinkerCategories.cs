@@ -253,9 +253,9 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI
             // with the main category name, and the root is selected and kept as _selectedNode.
             tvCategories.Nodes.Clear();
 
-            tvCategories.BeginUpdate();
             if (_categories == null)
                 return;
+            tvCategories.BeginUpdate();
 
             // The hierarchy is linked by category_id and parent_id, starting from parent 0.
             var source = BaseLinkerHelpers.

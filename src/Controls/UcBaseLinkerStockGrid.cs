@@ -136,7 +136,7 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
                 return null;
             // Rows are sorted by StoreType, so grid row order can differ from list order; rows are
             // always mapped back through DataBoundItem, never by index.
-            return new BindingSource() { DataSource = _warehouses.OrderBy(wh => wh.StoreType) };
+            return new BindingSource() { DataSource = _warehouses.OrderBy(wh => wh.StoreType).ToList() };
         }
 
 

@@ -168,7 +168,7 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
             colCMBStatus.DataSource = OrderStatusList.OrderStatuses;
             var orderBindingSource = new BindingSource();
             // Orders are shown oldest first by DateAdd, and FilterOrders keeps the same order.
-            orderBindingSource.DataSource = orders.OrderBy(o => o.DateAdd);
+            orderBindingSource.DataSource = orders.OrderBy(o => o.DateAdd).ToList();
 
             #region GridOptions
             dgvOrderList.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
@@ -907,7 +907,7 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
                 }
 
                 BindingSource ordersBinding = new BindingSource();
-                ordersBinding.DataSource = ordersFiltered.OrderBy(o => o.DateAdd);
+                ordersBinding.DataSource = ordersFiltered.OrderBy(o => o.DateAdd).ToList();
 
                 BindOrderListGridDataSouce(ordersBinding);
             }

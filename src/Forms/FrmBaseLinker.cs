@@ -123,15 +123,16 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Forms
             LoadContractor();
             LoadDeliveryArticle();
 
-            // A tree with one entry or fewer counts as empty: the grid is disabled and config,
-            // categories and contractor pricing are skipped.
+            // A tree with one entry or fewer counts as empty: the grid is disabled and categories
+            // and contractor pricing are skipped. The config check runs first, so a missing setting
+            // still sends the user to the config tab.
             var breakLoad = blCategories.Categories == null || blCategories.Categories.Count() <= 1;
             SetControlListViewStates(!breakLoad);
 
+            LoadConfig();
+
             if (breakLoad)
                 return;
-
-            LoadConfig();
 
             // The scheduler is captured here, on the UI thread, so the grid setup below runs on
             // the UI thread and may touch controls.
