@@ -383,9 +383,8 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
 
         private void btnConfigStocks_Click(object sender, EventArgs e)
         {
-            // Stock rules can be configured only in EditArticle mode. In that mode Article is cast
-            // to Product.
-            if (_viewMode == GALBEVIA.Integrations.BaseLinker.GUI.Enum.ViewMode.EditArticle)
+            // Stock rules can be configured only for an ERP article, so Article is cast to Product.
+            if (Article is Common.Entities.Product)
             {
                 FrmConfigStocks2 frm = new FrmConfigStocks2(GALBEVIA.Integrations.BaseLinker.GUI.Enum.StocksConfigurationMode.Article, ((Common.Entities.Product)Article).ArticleId, Article.SKU??"");
                 if (frm.ShowDialog() == DialogResult.OK)

@@ -130,7 +130,7 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
 			SelectedImagesInformation.Clear();
 			foreach (var image in images)
 			{
-				var newImageInfo = new PictureGalleryImageInformation();
+				var newImageInfo = new PictureGalleryImageInformation { Index = _imagesInfo.Count };
 				switch (ImageHelpers.GetImageStringType(image))
 				{
 					case ImageStringType.HttpUrl:

@@ -206,9 +206,23 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Forms
             ResumeLayout();
         }
 
+        /// <summary>
+        /// Sends the product as edited on the general tab to BaseLinker, keeps its id and category in
+        /// the article's mapping and tells the listeners.
+        /// </summary>
         private void btnUpdate_Click(object sender, EventArgs e)
         {
-            
+            var product = ucProductDetailsTab.GetEditedProduct();
+            product.Id = _product?.Id ?? _prod_id;
+            var productId = ProductHelper.SendProduct(product, out string error);
+            if (productId == null)
+            {
+                MessageBox.Show(error, STR_FORM_TITLE_EDIT_ARTICLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            new ArticleBaseLinkerService().InsertOrUpdateArticle_BaseLinkerCommand(new ArticleBaseLinkerBase(_art_id, productId, product.CategoryId.ToString()), true);
+            _prod_id = productId;
+            ProductUpdateNotifier.NotifyUpdate(this, ProductHelper.GetProducts(new List<string> { productId }).FirstOrDefault() ?? product);
         }
   
         private void btnCancel_Click(object sender, EventArgs e)

@@ -150,17 +150,17 @@ namespace GALBEVIA.Integrations.BaseLinker.Services.Service
             }
         }
 
-        /// <summary>Maps each order product's SKU to its ERP article and stores the BaseLinker product id on the article's row.</summary>
+        /// <summary>Maps each order product's SKU to its ERP article and stores the BaseLinker product id, where the order has one, on the article's row.</summary>
         public void LinkArticlesForOrders(List<Order> orders)
         {
             var service = new ArticleBaseLinkerService();
             foreach (var product in (orders ?? new List<Order>()).Where(o => o.Products != null).SelectMany(o => o.Products))
             {
                 var article = Db.Query("SELECT art_id FROM artykuly WHERE prefix_indeks = @p0", product.SKU ?? string.Empty).FirstOrDefault();
-                if (article == null || string.IsNullOrEmpty(product.ProductId))
+                if (article == null)
                     continue;
                 var row = service.GetSingleArticleBySKU_BaseLinkerCommand(product.SKU);
-                service.InsertOrUpdateArticle_BaseLinkerCommand(new ArticleBaseLinkerBase(article.Int("art_id"), product.ProductId, row.CategoryId), true);
+                service.InsertOrUpdateArticle_BaseLinkerCommand(new ArticleBaseLinkerBase(article.Int("art_id"), product.ProductId, row.CategoryId), !string.IsNullOrEmpty(product.ProductId));
             }
         }
 
