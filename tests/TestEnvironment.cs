@@ -77,7 +77,7 @@ namespace BaseLinker.Tests
 
     /// <summary>
     /// Closes each modal window the code opens (message boxes and dialogs) and records its texts;
-    /// an answer function may act on a dialog first and say which button closes it.
+    /// an answer function may act on a dialog first and say which button closes it (None leaves it open).
     /// </summary>
     public sealed class Modals : IDisposable
     {
@@ -94,6 +94,8 @@ namespace BaseLinker.Tests
                     _seen.Add(form);
                     Texts.Add(form.Text + ": " + string.Join(" ", AllTexts(form)));
                     var result = answer?.Invoke(form) ?? DialogResult.OK;
+                    if (result == DialogResult.None)
+                        continue;
                     var button = AllControls(form).OfType<Button>().FirstOrDefault(b => b.DialogResult == result);
                     if (button != null) button.PerformClick();
                     else { form.DialogResult = result; form.Close(); }
@@ -158,6 +160,10 @@ namespace BaseLinker.Tests
                 GALBEVIA.Integrations.BaseLinker.Services.Config.ConfigLoader.Save();
             typeof(GALBEVIA.Integrations.BaseLinker.GUI.Forms.FrmBaseLinker).GetField("_contractor", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
         }
+
+        /// <summary>Asks the stand-in server directly, as a check of what the module did.</summary>
+        public Newtonsoft.Json.Linq.JObject Api(string method, object parameters) =>
+            Server.Answer(Token, method, Newtonsoft.Json.JsonConvert.SerializeObject(parameters));
 
         public void Dispose()
         {
