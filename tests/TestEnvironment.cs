@@ -83,25 +83,37 @@ namespace BaseLinker.Tests
     {
         private readonly System.Windows.Forms.Timer _timer = new System.Windows.Forms.Timer { Interval = 50 };
         private readonly HashSet<Form> _seen = new HashSet<Form>();
+        private Exception _failure;
         public List<string> Texts { get; } = new List<string>();
 
         public Modals(Func<Form, DialogResult> answer = null)
         {
-            _timer.Tick += (s, e) =>
-            {
-                foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !_seen.Contains(f)).ToList())
-                {
-                    _seen.Add(form);
-                    Texts.Add(form.Text + ": " + string.Join(" ", AllTexts(form)));
-                    var result = answer?.Invoke(form) ?? DialogResult.OK;
-                    if (result == DialogResult.None)
-                        continue;
-                    var button = AllControls(form).OfType<Button>().FirstOrDefault(b => b.DialogResult == result);
-                    if (button != null) button.PerformClick();
-                    else { form.DialogResult = result; form.Close(); }
-                }
-            };
+            _answer = answer;
+            _timer.Tick += (s, e) => Check();
+            Application.Idle += Idle;
             _timer.Start();
+        }
+
+        private readonly Func<Form, DialogResult> _answer;
+
+        private void Idle(object sender, EventArgs e) => Check();
+
+        /// <summary>Runs from the timer and from every idle message loop, so a dialog opened while another is being answered is answered too.</summary>
+        private void Check()
+        {
+            foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !_seen.Contains(f)).ToList())
+            {
+                _seen.Add(form);
+                Texts.Add(form.Text + ": " + string.Join(" ", AllTexts(form)));
+                DialogResult result;
+                try { result = _answer?.Invoke(form) ?? DialogResult.OK; }
+                catch (Exception ex) { _failure = _failure ?? ex; result = DialogResult.Cancel; }
+                if (result == DialogResult.None || form.IsDisposed)
+                    continue;
+                var button = AllControls(form).OfType<Button>().FirstOrDefault(b => b.DialogResult == result);
+                if (button != null) button.PerformClick();
+                else { form.DialogResult = result; form.Close(); }
+            }
         }
 
         public string All => string.Join("\n", Texts);
@@ -120,6 +132,9 @@ namespace BaseLinker.Tests
         {
             _timer.Stop();
             _timer.Dispose();
+            Application.Idle -= Idle;
+            if (_failure != null)
+                throw new Exception("A dialog check failed: " + _failure.Message, _failure);
         }
     }
 
