@@ -5,7 +5,6 @@ using GALBEVIA.Integrations.BaseLinker.GUI.Controls;
 using GALBEVIA.Integrations.BaseLinker.GUI.Forms;
 using GALBEVIA.Integrations.BaseLinker.Services.Config;
 using SelroTro.Kontrahenci;
-using SelroTro.ModulBazowy;
 using Xunit;
 
 namespace BaseLinker.Tests
@@ -13,14 +12,6 @@ namespace BaseLinker.Tests
     /// <summary>The start and the Konfiguracja tab, through FrmBaseLinker as the host starts it.</summary>
     public class ConfigTabTests
     {
-        private static FrmBaseLinker Start()
-        {
-            var form = new FrmBaseLinker(new object()) { Tag = new CLModulInfo { WindowState = FormWindowState.Maximized } };
-            form.Show();
-            Ui.Pump(500);
-            return form;
-        }
-
         private static TabPage SelectedTab(FrmBaseLinker form) => Ui.Field<TabControl>(form, "tabcBaseLinkerModule").SelectedTab;
 
         [Fact]
@@ -31,7 +22,7 @@ namespace BaseLinker.Tests
                 {
                     using (var modals = new Modals())
                     {
-                        var form = Start();
+                        var form = Ui.StartModule();
                         Ui.Pump(1500);
                         Assert.Same(Ui.Field<TabPage>(form, "tabpBaseLinkerConfig"), SelectedTab(form));
                         Assert.Contains("Uzupełnij i zapisz konfigurację modułu!", modals.All);
@@ -52,7 +43,7 @@ namespace BaseLinker.Tests
                 {
                     using (var modals = new Modals())
                     {
-                        var form = Start();
+                        var form = Ui.StartModule();
                         var config = Ui.Field<UcBaseLinkerConfig>(form, "ucBaseLinkerConfig");
                         Ui.Field<TextBox>(config, "tbToken").Text = TestEnvironment.Token;
                         Ui.Field<TextBox>(config, "tbBaseUrl").Text = env.Server.BaseUrl;
@@ -72,7 +63,7 @@ namespace BaseLinker.Tests
 
                         ConfigCommon.Token = ConfigCommon.MainCategoryname = null;
                         ConfigCommon.StatusId = null;
-                        var restarted = Start();
+                        var restarted = Ui.StartModule();
                         var reloaded = Ui.Field<UcBaseLinkerConfig>(restarted, "ucBaseLinkerConfig");
                         Assert.Equal(TestEnvironment.Token, Ui.Field<TextBox>(reloaded, "tbToken").Text);
                         Assert.Equal(env.Server.BaseUrl, Ui.Field<TextBox>(reloaded, "tbBaseUrl").Text);
@@ -98,7 +89,7 @@ namespace BaseLinker.Tests
                         return DialogResult.OK;
                     }))
                     {
-                        var form = Start();
+                        var form = Ui.StartModule();
                         Ui.Field<Button>(form, "btnContractor").PerformClick();
                         Ui.Pump();
                         Assert.Equal("FIRMA-ABC Firma ABC Sp. z o.o.", Ui.Field<Label>(form, "lblSelectedContractor").Text);
@@ -124,7 +115,7 @@ namespace BaseLinker.Tests
                     {
                         ConfigCommon.DeliveryCostArticleId = 999;
                         ConfigLoader.Save();
-                        var form = Start();
+                        var form = Ui.StartModule();
                         Assert.Contains("Artykuł powiązany z Usługą transportową nie istnieje!", modals.All);
                         Assert.Same(Ui.Field<TabPage>(form, "tabpBaseLinkerConfig"), SelectedTab(form));
 
@@ -146,7 +137,7 @@ namespace BaseLinker.Tests
                 {
                     using (new Modals())
                     {
-                        var form = Start();
+                        var form = Ui.StartModule();
                         ConfigCommon.LastAutoDownloadOrderId = 1234;
                         ConfigCommon.LastAutoDownloadOrdersDate = new System.DateTime(2026, 12, 1, 8, 30, 0);
                         ConfigLoader.Save();

@@ -9,7 +9,6 @@ using GALBEVIA.Integrations.BaseLinker.GUI.Controls;
 using GALBEVIA.Integrations.BaseLinker.GUI.Forms;
 using GALBEVIA.Integrations.BaseLinker.GUI.ViewModel;
 using GALBEVIA.Integrations.BaseLinker.Services;
-using SelroTro.ModulBazowy;
 using SelroTro.Ogolne;
 using Xunit;
 
@@ -20,9 +19,7 @@ namespace BaseLinker.Tests
     {
         private static UcOrdersManagement OpenOrders()
         {
-            var form = new FrmBaseLinker(new object()) { Tag = new CLModulInfo { WindowState = FormWindowState.Maximized } };
-            form.Show();
-            Ui.Pump(300);
+            var form = Ui.StartModule();
             Ui.Field<TabControl>(form, "tabcBaseLinkerModule").SelectedTab = Ui.Field<TabPage>(form, "tabpOrdersManagement");
             Ui.Pump(300);
             return Ui.Field<UcOrdersManagement>(form, "ucOrdersManagement");

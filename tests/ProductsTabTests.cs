@@ -15,7 +15,6 @@ using GALBEVIA.Integrations.BaseLinker.GUI.Forms;
 using GALBEVIA.Integrations.BaseLinker.GUI.ViewModel;
 using GALBEVIA.Integrations.BaseLinker.Services;
 using Newtonsoft.Json.Linq;
-using SelroTro.ModulBazowy;
 using Xunit;
 
 namespace BaseLinker.Tests
@@ -23,14 +22,6 @@ namespace BaseLinker.Tests
     /// <summary>The Produkty tab: categories, products grid, edit form and images.</summary>
     public class ProductsTabTests
     {
-        private static FrmBaseLinker Start()
-        {
-            var form = new FrmBaseLinker(new object()) { Tag = new CLModulInfo { WindowState = FormWindowState.Maximized } };
-            form.Show();
-            Ui.Pump(500);
-            return form;
-        }
-
         private static string[] CategoryNames(TestEnvironment env) =>
             env.Api("getCategories", new { storage_id = "bl_1" })["categories"].Select(c => (string)c["name"]).ToArray();
 
@@ -48,7 +39,7 @@ namespace BaseLinker.Tests
                 {
                     using (var modals = new Modals())
                     {
-                        var categories = Ui.Field<UcBaseLinkerCategories>(Start(), "blCategories");
+                        var categories = Ui.Field<UcBaseLinkerCategories>(Ui.StartModule(), "blCategories");
                         var tree = Ui.Field<TreeView>(categories, "tvCategories");
                         var root = tree.Nodes.Cast<TreeNode>().Single();
                         Assert.Equal("Kategoria Główna", root.Text);
@@ -104,7 +95,7 @@ namespace BaseLinker.Tests
                     mapping.InsertOrUpdateArticle_BaseLinkerCommand(new ArticleBaseLinkerBase(3, null, null), false);
                     using (var modals = new Modals(dialog => dialog is FrmFloatingProgressBar ? DialogResult.None : DialogResult.OK))
                     {
-                        var form = Start();
+                        var form = Ui.StartModule();
                         var grid = Ui.Field<UcArticleIntegrationGrid>(form, "ucArticleIntegrationGrid");
                         var tree = Ui.Field<TreeView>(Ui.Field<UcBaseLinkerCategories>(form, "blCategories"), "tvCategories");
                         tree.SelectedNode = tree.Nodes[0].Nodes[0].Nodes[0];
@@ -160,7 +151,7 @@ namespace BaseLinker.Tests
                         return DialogResult.Cancel;
                     }))
                     {
-                        var grid = Ui.Field<UcArticleIntegrationGrid>(Start(), "ucArticleIntegrationGrid");
+                        var grid = Ui.Field<UcArticleIntegrationGrid>(Ui.StartModule(), "ucArticleIntegrationGrid");
                         ProductUpdateNotifier.Product_Changed += listener;
                         Ui.Call(grid, "dgvArticles_CellDoubleClick", null, new DataGridViewCellEventArgs(0, 0));
                         ProductUpdateNotifier.Product_Changed -= listener;
@@ -198,7 +189,7 @@ namespace BaseLinker.Tests
                 {
                     using (var modals = new Modals(dialog => DialogResult.Yes))
                     {
-                        Start();
+                        Ui.StartModule();
                         var edit = new FrmBaseLinkerEditDetailsProduct(1, "102", new Category(2, "Kubki i szklanki", 1));
                         edit.Show();
                         var tabs = Ui.Field<TabControl>(edit, "tabControl");

@@ -7,7 +7,6 @@ using GALBEVIA.Integrations.BaseLinker.GUI.Enum;
 using GALBEVIA.Integrations.BaseLinker.GUI.Forms;
 using GALBEVIA.Integrations.BaseLinker.Services;
 using GALBEVIA.Integrations.BaseLinker.Services.Config;
-using SelroTro.ModulBazowy;
 using Xunit;
 
 namespace BaseLinker.Tests
@@ -15,14 +14,6 @@ namespace BaseLinker.Tests
     /// <summary>Stock configuration: the global one from Konfiguracja and an article's own from the edit form.</summary>
     public class StockTests
     {
-        private static FrmBaseLinker Start()
-        {
-            var form = new FrmBaseLinker(new object()) { Tag = new CLModulInfo { WindowState = FormWindowState.Maximized } };
-            form.Show();
-            Ui.Pump(500);
-            return form;
-        }
-
         [Fact]
         public void GlobalConfigurationListsAllWarehousesChecksEditsAndComesBack()
         {
@@ -57,7 +48,7 @@ namespace BaseLinker.Tests
                         return DialogResult.None;
                     }))
                     {
-                        var form = Start();
+                        var form = Ui.StartModule();
                         Ui.Field<TabControl>(form, "tabcBaseLinkerModule").SelectedTab = Ui.Field<TabPage>(form, "tabpBaseLinkerConfig");
                         Ui.Field<Button>(Ui.Field<UcBaseLinkerConfig>(form, "ucBaseLinkerConfig"), "btnConfigureStocks").PerformClick();
                         Ui.Pump();
@@ -99,7 +90,7 @@ namespace BaseLinker.Tests
                         return DialogResult.None;
                     }))
                     {
-                        Start();
+                        Ui.StartModule();
                         var edit = new FrmBaseLinkerEditDetailsProduct(1, "102", new Category(2, "Kubki i szklanki", 1));
                         edit.Show();
                         var details = Ui.Field<UcBaseLinkerProductEditDetails>(edit, "ucProductDetailsTab");

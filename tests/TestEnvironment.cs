@@ -44,6 +44,15 @@ namespace BaseLinker.Tests
                 throw new Exception("UI test failed: " + failure.Message, failure);
         }
 
+        /// <summary>Shows the module's window as the host starts it.</summary>
+        public static GALBEVIA.Integrations.BaseLinker.GUI.Forms.FrmBaseLinker StartModule()
+        {
+            var form = new GALBEVIA.Integrations.BaseLinker.GUI.Forms.FrmBaseLinker(new object()) { Tag = new SelroTro.ModulBazowy.CLModulInfo { WindowState = FormWindowState.Maximized } };
+            form.Show();
+            Pump(500);
+            return form;
+        }
+
         /// <summary>Lets queued work (tasks on the UI scheduler, timers) run.</summary>
         public static void Pump(int milliseconds = 200)
         {

@@ -1,5 +1,7 @@
 using System;
+using System.IO;
 using NLog;
+using NLog.Config;
 
 namespace GALBEVIA.Integrations.BaseLinker.Services
 {
@@ -8,7 +10,17 @@ namespace GALBEVIA.Integrations.BaseLinker.Services
     /// </summary>
     public class LogService
     {
-        private static readonly Logger _logger = LogManager.GetLogger("BaseLinker");
+        private const string ConfigFileName = "nLog.config";
+        private static readonly Logger _logger = Configure();
+
+        /// <summary>Uses nLog.config from the working folder, else the one beside the module.</summary>
+        private static Logger Configure()
+        {
+            var path = File.Exists(ConfigFileName) ? ConfigFileName : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ConfigFileName);
+            if (File.Exists(path))
+                LogManager.Configuration = new XmlLoggingConfiguration(path);
+            return LogManager.GetLogger("BaseLinker");
+        }
 
         public void ZapiszBlad(string function, string name, Exception exception)
         {
