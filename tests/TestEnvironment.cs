@@ -142,6 +142,9 @@ namespace BaseLinker.Tests
             _timer.Stop();
             _timer.Dispose();
             Application.Idle -= Idle;
+            // Dialogs the code shows without disposing are disposed here, on the UI thread, not by a finalizer.
+            foreach (var form in _seen.Where(f => !f.IsDisposed))
+                form.Dispose();
             if (_failure != null)
                 throw new Exception("A dialog check failed: " + _failure.Message, _failure);
         }
