@@ -64,7 +64,10 @@ namespace BaseLinker.Tests
                 {
                     using (var modals = new Modals())
                     {
+                        GALBEVIA.Integrations.BaseLinker.Common.Config.ConfigCommon.GetOrdersFromPastNumberOfDays = -3;
+                        GALBEVIA.Integrations.BaseLinker.Services.Config.ConfigLoader.Save();
                         var orders = OpenOrders();
+                        Assert.Equal(DateTime.Today.AddDays(-3), Ui.Field<DateTimePicker>(orders, "dtpOrdersDateFrom").Value);
                         Assert.Contains("Automatycznie rozliczono dokumenty dla zamówień: 1002.", modals.All);
                         Assert.Equal(135.10m, Convert.ToDecimal(Erp("SELECT zaplacono FROM dokumenty WHERE numer = 'FV/1/2026'")));
                         Assert.Equal(5L, Erp("SELECT nr_sposobu_platnosci FROM dokumenty WHERE numer = 'FV/1/2026'"));

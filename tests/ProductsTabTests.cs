@@ -187,7 +187,14 @@ namespace BaseLinker.Tests
             using (var env = new TestEnvironment())
                 Ui.Run(() =>
                 {
-                    using (var modals = new Modals(dialog => DialogResult.Yes))
+                    string url = null;
+                    using (var modals = new Modals(dialog =>
+                    {
+                        if (!(dialog is FrmAddUrl address))
+                            return dialog is FrmPicturePreview ? DialogResult.Cancel : DialogResult.Yes;
+                        Ui.Field<TextBox>(address, "tbUrl").Text = " " + url + " ";
+                        return DialogResult.OK;
+                    }))
                     {
                         Ui.StartModule();
                         var edit = new FrmBaseLinkerEditDetailsProduct(1, "102", new Category(2, "Kubki i szklanki", 1));
@@ -216,6 +223,15 @@ namespace BaseLinker.Tests
                         Click(shop, swapped[1]);
                         Ui.Call(manager, "deleteImageFromBaseLinkerToolStripMenuItem_Click", null, EventArgs.Empty);
                         Assert.Single(Product(env, "102")["images"]);
+
+                        url = (string)Product(env, "102")["images"][0];
+                        manager.LocalSourceImages = null;
+                        Ui.Call(manager, "AddImageAsUrlMenuStripItem_Click", null, EventArgs.Empty);
+                        Assert.Equal(new[] { url }, manager.LocalSourceImages);
+                        using (var added = Image.FromFile(source.ImagesInfo[url].OriginalPath))
+                            Assert.Equal(20, added.Width);
+                        Ui.Call(manager, "pbMainImage_DoubleClick", null, EventArgs.Empty);
+                        Assert.Contains(modals.Texts, t => t.StartsWith("Podgląd obrazu"));
 
                         manager.LocalSourceImages = Enumerable.Range(0, 16).Select(i => Png(5 + i, Color.Blue)).ToArray();
                         source.SelectedImagesInformation = source.ImagesInfo.Values.ToList();
