@@ -8,7 +8,7 @@ namespace GALBEVIA.Integrations.BaseLinker.Common.Config
     public static class ConfigCommon
     {
         public static string Token { get; set; } = string.Empty;
-        public static string BaseUrl { get; set; } = "https://api.baselinker.com/connector.php";
+        public static string BaseUrl { get; set; } = string.Empty;
         public static string MainCategoryname { get; set; } = "Kategoria Główna";
         public static bool NormalizeImagesBeforeUpload { get; set; }
         public static int GetOrdersFromPastNumberOfDays { get; set; }
