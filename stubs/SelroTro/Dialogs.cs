@@ -29,6 +29,8 @@ namespace SelroTro.Kontrahenci
             AcceptButton = ok;
             CancelButton = anuluj;
             Lista.DoubleClick += (s, e) => { if (Wybrany != 0) { DialogResult = DialogResult.OK; } };
+            // OK returns a choice only: with no row chosen the dialog stays open.
+            FormClosing += (s, e) => e.Cancel = DialogResult == DialogResult.OK && Wybrany == 0;
         }
 
         /// <summary>The id of the chosen row, 0 when none.</summary>
