@@ -219,6 +219,13 @@ namespace BaseLinker.Tests
                         var swapped = Product(env, "102")["images"].Select(i => (string)i).ToArray();
                         using (var main = Image.FromFile(shop.ImagesInfo[swapped[0]].OriginalPath))
                             Assert.Equal(20, main.Width);
+                        var detailsImage = Ui.Field<PictureBox>(Ui.Field<UcBaseLinkerProductEditDetails>(edit, "ucProductDetailsTab"), "pbMainImage");
+                        Assert.Equal(20, detailsImage.Image.Width);
+                        detailsImage.Image = null;
+                        tabs.SelectedTab = tabs.TabPages["tpGeneral"];
+                        Ui.Field<Button>(edit, "btnRefresh").PerformClick();
+                        Assert.Equal(20, detailsImage.Image.Width);
+                        tabs.SelectedTab = tabs.TabPages["tpImages"];
 
                         Click(shop, swapped[1]);
                         Ui.Call(manager, "deleteImageFromBaseLinkerToolStripMenuItem_Click", null, EventArgs.Empty);
