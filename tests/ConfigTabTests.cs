@@ -31,6 +31,11 @@ namespace BaseLinker.Tests
                         Ui.Pump(1000);
                         Assert.Equal(shown, modals.Texts.Count);
                         Assert.DoesNotContain(Ui.Field<TabControl>(form, "tabcBaseLinkerModule").TabPages.Cast<TabPage>(), p => p.Text == "Mocks");
+
+                        Ui.Field<TabControl>(form, "tabcBaseLinkerModule").SelectedTab = Ui.Field<TabPage>(form, "tabpProductManagement");
+                        Ui.Pump(500);
+                        Assert.Same(Ui.Field<TabPage>(form, "tabpBaseLinkerConfig"), SelectedTab(form));
+                        Assert.True(modals.Texts.Count > shown);
                     }
                 });
         }
