@@ -4,6 +4,8 @@ using GALBEVIA.Integrations.BaseLinker.Common.Config;
 using GALBEVIA.Integrations.BaseLinker.Common.Entities;
 using GALBEVIA.Integrations.BaseLinker.Services;
 using GALBEVIA.Integrations.BaseLinker.Services.Service;
+using System.Windows.Forms;
+using GALBEVIA.Integrations.BaseLinker.GUI.Controls;
 using Xunit;
 
 namespace BaseLinker.Tests
@@ -116,6 +118,35 @@ namespace BaseLinker.Tests
                         Ui.Call(journal, "btnGetJournalSelected_Click", null, System.EventArgs.Empty);
                         Assert.Contains("ERROR_BAD_TOKEN", modals.All);
                     }
+                });
+        }
+    }
+}
+
+namespace BaseLinker.Tests
+{
+    public class MockControlTests
+    {
+        [Fact]
+        public void MockControlMapsProductsAndCreatesOrdersFromAnOrdersFile()
+        {
+            using (var env = new TestEnvironment())
+                Ui.Run(() =>
+                {
+                    var file = System.IO.Path.Combine(env.Folder, "orders.json");
+                    System.IO.File.WriteAllText(file, @"{""orders"":[{""order_id"":1,""confirmed"":true,""date_add"":1700000000,""delivery_fullname"":""Test"",
+                        ""products"":[{""sku"":""SZK-003"",""name"":""Szklanka"",""product_id"":""x"",""price_brutto"":9.84,""quantity"":2}]}]}");
+                    using (new Modals(dialog => DialogResult.Yes))
+                    {
+                        var mock = Ui.Field<UcMockControl>(Ui.StartModule(), "ucMockControl1");
+                        Ui.Field<TextBox>(mock, "tbJsonOrdersFilePath").Text = file;
+                        Ui.Call(mock, "btnMock_Click", null, System.EventArgs.Empty);
+                    }
+                    Assert.Equal("SZK-003", new ArticleBaseLinkerService().GetArticle_BaseLinkerCommand().Single().PrefixIndex);
+                    var created = env.Api("getOrders", new { id_from = 1006 })["orders"].Single();
+                    Assert.Equal("TEST", (string)created["extra_field_2"]);
+                    Assert.Equal(1, (int)created["order_status_id"]);
+                    Assert.Equal("SZK-003", (string)created["products"][0]["sku"]);
                 });
         }
     }

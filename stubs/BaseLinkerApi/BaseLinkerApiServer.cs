@@ -285,6 +285,8 @@ namespace BaseLinkerApi
         private JObject AddOrder(JObject p)
         {
             var order = (JObject)p.DeepClone();
+            foreach (var empty in order.Properties().Where(f => f.Value.Type == JTokenType.Null).ToList())
+                empty.Remove();
             order["order_id"] = NextId(Orders, "order_id");
             var now = DateTimeOffset.Now.ToUnixTimeSeconds();
             if (order["date_add"] == null) order["date_add"] = now;

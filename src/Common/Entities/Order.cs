@@ -4,7 +4,6 @@ using System.Linq;
 using GALBEVIA.Integrations.BaseLinker.Common.Enums;
 using GALBEVIA.Integrations.BaseLinker.Common.ExtensionMethods;
 using Newtonsoft.Json;
-using Newtonsoft.Json.Converters;
 
 namespace GALBEVIA.Integrations.BaseLinker.Common.Entities
 {
@@ -19,9 +18,9 @@ namespace GALBEVIA.Integrations.BaseLinker.Common.Entities
         [JsonProperty("order_source")] public string OrderSource { get; set; }
         [JsonProperty("order_status_id")] public int OrderStatusId { get; set; }
         [JsonProperty("confirmed")] public bool Confirmed { get; set; }
-        [JsonProperty("date_confirmed"), JsonConverter(typeof(UnixDateTimeConverter))] public DateTime? DateConfirmed { get; set; }
-        [JsonProperty("date_add"), JsonConverter(typeof(UnixDateTimeConverter))] public DateTime DateAdd { get; set; }
-        [JsonProperty("date_in_status"), JsonConverter(typeof(UnixDateTimeConverter))] public DateTime DateInStatus { get; set; }
+        [JsonProperty("date_confirmed"), JsonConverter(typeof(UnixTimeConverter))] public DateTime? DateConfirmed { get; set; }
+        [JsonProperty("date_add"), JsonConverter(typeof(UnixTimeConverter))] public DateTime DateAdd { get; set; }
+        [JsonProperty("date_in_status"), JsonConverter(typeof(UnixTimeConverter))] public DateTime DateInStatus { get; set; }
         [JsonProperty("user_login")] public string UserLogin { get; set; }
         [JsonProperty("phone")] public string Phone { get; set; }
         [JsonProperty("email")] public string Email { get; set; }
@@ -97,6 +96,28 @@ namespace GALBEVIA.Integrations.BaseLinker.Common.Entities
     }
 
     /// <summary>
+    /// BaseLinker's dates as unix seconds in local time; 0 stands for no date (DateTime.MinValue).
+    /// </summary>
+    public class UnixTimeConverter : JsonConverter
+    {
+        public override bool CanConvert(Type objectType) => objectType == typeof(DateTime) || objectType == typeof(DateTime?);
+
+        public override object ReadJson(JsonReader reader, Type objectType, object existingValue, JsonSerializer serializer)
+        {
+            if (reader.TokenType == JsonToken.Null)
+                return objectType == typeof(DateTime) ? DateTime.MinValue : (DateTime?)null;
+            var seconds = Convert.ToInt64(reader.Value);
+            return seconds <= 0 ? DateTime.MinValue : DateTimeOffset.FromUnixTimeSeconds(seconds).LocalDateTime;
+        }
+
+        public override void WriteJson(JsonWriter writer, object value, JsonSerializer serializer)
+        {
+            var date = (DateTime)value;
+            writer.WriteValue(date <= new DateTime(1970, 1, 2) ? 0 : new DateTimeOffset(date).ToUnixTimeSeconds());
+        }
+    }
+
+    /// <summary>
     /// A product line of a BaseLinker order.
     /// </summary>
     public class OrderProduct
@@ -145,7 +166,7 @@ namespace GALBEVIA.Integrations.BaseLinker.Common.Entities
         [JsonProperty("log_type")] public OrderEventLogType LogType { get; set; }
         [JsonProperty("order_id")] public int OrderId { get; set; }
         [JsonProperty("object_id")] public int ObjectId { get; set; }
-        [JsonProperty("date"), JsonConverter(typeof(UnixDateTimeConverter))] public DateTime Date { get; set; }
+        [JsonProperty("date"), JsonConverter(typeof(UnixTimeConverter))] public DateTime Date { get; set; }
 
         public override string ToString() => $"{LogId}: {Date:yyyy-MM-dd HH:mm:ss} {OrderId} {LogType.GetString()} {ObjectId}";
     }
