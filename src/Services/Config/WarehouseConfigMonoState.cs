@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Linq;
 using GALBEVIA.Integrations.BaseLinker.Common.Entities;
 using GALBEVIA.Integrations.BaseLinker.Common.Enums;
 
@@ -56,7 +55,7 @@ namespace GALBEVIA.Integrations.BaseLinker.Services.Config
             warehouses.AddRange(service.GetAlternativeProvidersWarehouses());
             foreach (var warehouse in warehouses)
                 warehouse.Calculate = warehouse.StoreType == StoreType.SelroTro;
-            return new WarehouseConfigInstance { WarehousesSettings = warehouses.ToList() };
+            return new WarehouseConfigInstance { WarehousesSettings = warehouses };
         }
     }
 }
