@@ -35,7 +35,9 @@ namespace BaseLinker.Tests
                         Ui.Field<TabControl>(form, "tabcBaseLinkerModule").SelectedTab = Ui.Field<TabPage>(form, "tabpProductManagement");
                         Ui.Pump(500);
                         Assert.Same(Ui.Field<TabPage>(form, "tabpBaseLinkerConfig"), SelectedTab(form));
-                        Assert.True(modals.Texts.Count > shown);
+                        Assert.True(Ui.Field<TabPage>(form, "tabpBaseLinkerConfig").Visible);
+                        Assert.False(Ui.Field<TabPage>(form, "tabpProductManagement").Visible);
+                        Assert.Equal(shown + 1, modals.Texts.Count);
                     }
                 });
         }

@@ -245,11 +245,12 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Forms
         private void tabcBaseLinkerModule_Selecting(object sender, TabControlCancelEventArgs e)
         {
             var tabPage = ((TabControl)sender).SelectedTab;
-            // Any failed check forces the config tab. The message is skipped when that tab is
-            // already the selected one, so it does not repeat.
+            // Any failed check forces the config tab: leaving it is cancelled, so the tab strip and
+            // the page shown stay together. The message is skipped when that tab is the one
+            // chosen, so it does not repeat.
             if (String.IsNullOrEmpty(ConfigCommon.Token) || ConfigCommon.ContractorId == -1 || ConfigCommon.DeliveryCostArticleId == -1)
             {
-                ShowConfigTab();
+                e.Cancel = tabPage != tabpBaseLinkerConfig;
                 if (tabPage != tabpBaseLinkerConfig)
                     MessageBox.Show(STR_MSG_ERROR_CONFIG_MISSING, STR_MSG_ERROR_CAPTION_CONFIG_MISSING, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
