@@ -65,6 +65,36 @@ namespace BaseLinker.Tests
         }
 
         [Fact]
+        public void OkWithNoChangesKeepsTheIgnoredLimitsAndTheModeAfterTheWarehouseDialog()
+        {
+            using (new TestEnvironment())
+                Ui.Run(() =>
+                {
+                    var minMaxKept = false;
+                    using (new Modals(dialog =>
+                    {
+                        if (!(dialog is FrmConfigStocks2 stocks))
+                            return DialogResult.Cancel;
+                        var grid = Ui.Field<UcBaseLinkerStockGrid>(stocks, "ucBaseLinkerStockGrid");
+                        Ui.Call(grid, "dgvStocks_CellMouseDoubleClick", Ui.Field<DataGridView>(grid, "dgvStocks"), new DataGridViewCellMouseEventArgs(0, 1, 1, 1, new MouseEventArgs(MouseButtons.Left, 2, 1, 1, 0)));
+                        minMaxKept = Ui.Field<RadioButton>(stocks, "rbUseMinMaxGlobal").Checked && grid.Enabled;
+                        Ui.Field<Button>(stocks, "btnSaveConfig").PerformClick();
+                        return DialogResult.None;
+                    }))
+                    {
+                        var form = Ui.StartModule();
+                        Ui.Field<TabControl>(form, "tabcBaseLinkerModule").SelectedTab = Ui.Field<TabPage>(form, "tabpBaseLinkerConfig");
+                        Ui.Field<Button>(Ui.Field<UcBaseLinkerConfig>(form, "ucBaseLinkerConfig"), "btnConfigureStocks").PerformClick();
+                        Ui.Pump();
+                    }
+                    Assert.True(minMaxKept);
+                    var saved = new WarehouseConfigInstance().FromGlobal();
+                    Assert.True(saved.IgnoreMinimumStock && saved.IgnoreMaximumStock);
+                    Assert.Equal("58", new StocksBaseLinkerService().CalculateArticleStock("3"));
+                });
+        }
+
+        [Fact]
         public void ArticleConfigurationFromTheEditFormIsSavedClearedAndFollowedByTheQuantity()
         {
             using (new TestEnvironment())

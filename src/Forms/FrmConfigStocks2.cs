@@ -423,16 +423,16 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Forms
             numGlobalMaxStock.DataBindings.Add(new Binding("Value", _warehousesConfig, "MaximumStock", true, DataSourceUpdateMode.OnPropertyChanged));
 
             // One-way inversion: the numeric field is enabled only while its limit is not ignored.
-            Binding iMinEnableBind = new Binding("Enabled", _warehousesConfig, "IgnoreMinimumStock", true, DataSourceUpdateMode.OnPropertyChanged);
+            Binding iMinEnableBind = new Binding("Enabled", _warehousesConfig, "IgnoreMinimumStock", true, DataSourceUpdateMode.Never);
             iMinEnableBind.Format += GiveOppositeBool;
             numGlobalMinStock.DataBindings.Add(iMinEnableBind);
 
-            Binding iMaxEnableBind = new Binding("Enabled", _warehousesConfig, "IgnoreMaximumStock", true, DataSourceUpdateMode.OnPropertyChanged);
+            Binding iMaxEnableBind = new Binding("Enabled", _warehousesConfig, "IgnoreMaximumStock", true, DataSourceUpdateMode.Never);
             iMaxEnableBind.Format += GiveOppositeBool;
             numGlobalMaxStock.DataBindings.Add(iMaxEnableBind);
 
             // The warehouse grid is enabled only while MIN/MAX mode is selected.
-            Binding fixedStockEnableBind = new Binding("Enabled", rbUseMinMaxGlobal, "Checked", true, DataSourceUpdateMode.OnPropertyChanged);
+            Binding fixedStockEnableBind = new Binding("Enabled", rbUseMinMaxGlobal, "Checked", true, DataSourceUpdateMode.Never);
 
             ucBaseLinkerStockGrid.DataBindings.Add(fixedStockEnableBind);
 
