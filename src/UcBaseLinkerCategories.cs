@@ -469,7 +469,7 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI
                         if (e.Node.Text == ConfigCommon.MainCategoryname)
                         {
 
-                            ConfigCommon.MainCategoryname = e.Node.Text = e.Label;
+                            ConfigCommon.MainCategoryname = _mainCategoryName = e.Node.Text = e.Label;
                             ConfigLoader.Save();
                         }
                         else

@@ -67,6 +67,9 @@ namespace BaseLinker.Tests
                         Ui.Call(categories, "tvCategories_AfterLabelEdit", tree, new NodeLabelEditEventArgs(root, "Mój sklep"));
                         Assert.Equal("Mój sklep", ConfigCommon.MainCategoryname);
                         Assert.DoesNotContain("Mój sklep", CategoryNames(env));
+                        Ui.Call(categories, "tvCategories_NodeMouseClick", tree, new TreeNodeMouseClickEventArgs(root, MouseButtons.Right, 1, root.Bounds.X + 2, root.Bounds.Y + 2));
+                        Ui.Field<ContextMenuStrip>(categories, "ctxCategory").Close();
+                        Assert.False(Ui.Field<ToolStripMenuItem>(categories, "ctxDeleteCategory").Enabled);
 
                         Category told = null;
                         SelectedCategory_ChangedEventHandler listener = (s, e) => told = e.SelectedCategory;
