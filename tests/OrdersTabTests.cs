@@ -226,6 +226,7 @@ namespace BaseLinker.Tests
                         Assert.Equal(new[] { "KSI-006", "KUB-001", "MIS-004", "SZK-003", "TAL-002" }, rows.Select(r => r.PrefixIndex));
                         Assert.Equal("102", rows.Single(r => r.PrefixIndex == "KUB-001").ProductId);
                         Assert.Equal("101", rows.Single(r => r.PrefixIndex == "TAL-002").ProductId);
+                        Assert.Equal(new[] { null, "2", null, null, "3" }, rows.Select(r => r.CategoryId));
                     }
                 });
         }

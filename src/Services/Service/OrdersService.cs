@@ -154,13 +154,17 @@ namespace GALBEVIA.Integrations.BaseLinker.Services.Service
         public void LinkArticlesForOrders(List<Order> orders)
         {
             var service = new ArticleBaseLinkerService();
-            foreach (var product in (orders ?? new List<Order>()).Where(o => o.Products != null).SelectMany(o => o.Products))
+            var products = (orders ?? new List<Order>()).Where(o => o.Products != null).SelectMany(o => o.Products).ToList();
+            // A linked row takes its BaseLinker product's category; a product without one keeps the row's.
+            var categories = ProductHelper.GetProducts(products.Select(p => p.ProductId).Distinct().ToList()).Where(p => p.CategoryId > 0).ToDictionary(p => p.Id, p => p.CategoryId.ToString());
+            foreach (var product in products)
             {
                 var article = Db.Query("SELECT art_id FROM artykuly WHERE prefix_indeks = @p0", product.SKU ?? string.Empty).FirstOrDefault();
                 if (article == null)
                     continue;
                 var row = service.GetSingleArticleBySKU_BaseLinkerCommand(product.SKU);
-                service.InsertOrUpdateArticle_BaseLinkerCommand(new ArticleBaseLinkerBase(article.Int("art_id"), product.ProductId, row.CategoryId), !string.IsNullOrEmpty(product.ProductId));
+                var categoryId = categories.TryGetValue(product.ProductId ?? string.Empty, out var linkedCategoryId) ? linkedCategoryId : row.CategoryId;
+                service.InsertOrUpdateArticle_BaseLinkerCommand(new ArticleBaseLinkerBase(article.Int("art_id"), product.ProductId, categoryId), !string.IsNullOrEmpty(product.ProductId));
             }
         }
 
