@@ -17,7 +17,7 @@ namespace GALBEVIA.Common.Controls
             _form = new Form
             {
                 FormBorderStyle = FormBorderStyle.FixedSingle, ControlBox = false, ShowInTaskbar = false, Text = string.Empty,
-                Size = new Size(320, 80), StartPosition = FormStartPosition.Manual, TopMost = true
+                Size = new Size(320, 80), StartPosition = FormStartPosition.Manual
             };
             _form.Controls.Add(label);
             var screen = owner != null && owner.IsHandleCreated ? owner.RectangleToScreen(owner.ClientRectangle) : Screen.PrimaryScreen.WorkingArea;
