@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using GALBEVIA.Integrations.BaseLinker.Common.Entities;
@@ -101,9 +102,20 @@ namespace BaseLinker.Tests
                         filter.Text = "";
                         Ui.Field<CheckBox>(orders, "chbShowOnlyOrdersWithoutReservation").Checked = true;
                         Assert.Equal(new[] { 1001, 1003, 1004, 1005 }, ShownIds(orders));
+
+                        // A later download that finds nothing leaves no earlier order to filter or select.
+                        var log = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "logs", $"BaseLinker_{DateTime.Now:yyyy-MM-dd}.log");
+                        var logged = File.Exists(log) ? File.ReadAllText(log).Length : 0;
+                        Ui.Field<DateTimePicker>(orders, "dtpOrdersDateFrom").Value = DateTime.Today.AddDays(2);
+                        Ui.Field<Button>(orders, "btnGetOrderFromDate").PerformClick();
+                        Assert.Empty(ShownIds(orders));
+                        Assert.DoesNotContain("FilterOrders", File.Exists(log) ? File.ReadAllText(log).Substring(logged) : "");
                     }
                 });
         }
+
+        private static DataGridViewRow CompareRow(UcBaseLinkerAddressComparator comparator, string grid, string field) =>
+            Ui.Field<DataGridView>(comparator, grid).Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == field);
 
         [Fact]
         public void SelectingAnOrderFillsItsDetailsAddressesComparisonAndErrors()
@@ -124,6 +136,8 @@ namespace BaseLinker.Tests
                         Assert.True(comparator.Visible);
                         var compared = Ui.Field<DataGridView>(comparator, "dgvSaleDocumentCompare").Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[2].Value + "|" + (string)r.Cells[3].Value).ToList();
                         Assert.Contains("Przemysłowa 5|Przemysłowa 5", compared);
+                        // The rows after the country rows are compared too: the NIP differs in its dashes.
+                        Assert.Equal(Color.Red, CompareRow(comparator, "dgvSaleDocumentCompare", "NIP").DefaultCellStyle.ForeColor);
                         var processing = (OrderProcessingDetailsViewModel)Ui.Field<PropertyGrid>(orders, "pGridProcessingDetails").SelectedObject;
                         Assert.Equal("RZ/1/2026", processing.ReservationNumber);
                         Assert.Equal("FIRMA-ABC", processing.ContractorShortName);
@@ -135,6 +149,11 @@ namespace BaseLinker.Tests
                         processing = (OrderProcessingDetailsViewModel)Ui.Field<PropertyGrid>(orders, "pGridProcessingDetails").SelectedObject;
                         Assert.Contains(processing.Errors, e => e.Contains("nie ma numeru SKU"));
                         Assert.Contains("W zamówieniu znajduje się produkt poniżej minimalnej marży", processing.Errors);
+
+                        // A contractor with no delivery address of its own has no country to compare.
+                        Erp("UPDATE kontrahenci SET dost_nazwa = NULL WHERE kontr_id = 2");
+                        Select(orders, 1002);
+                        Assert.Equal(Color.Red, CompareRow(comparator, "dgvDeliveryCompare", "CountryCode").DefaultCellStyle.ForeColor);
                     }
                 });
         }

@@ -104,15 +104,15 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
                 {
                     if (string.IsNullOrEmpty(comparer.ContractorFieldValue) && _isTechnicalContractor)
                     {
-                        return;
+                        continue;
                     }
                     if (comparer.ComparingFieldName == nameof(OrderSaleDocumentDataViewModel.CountryCode))
                     {
                         // Example: order "pl" with contractor " POL " gives black; order "DE" with
                         // contractor "DE" gives red, since any non-Polish order country is red.
-                        if (comparer.OrderFieldValue.Trim().ToUpper() == "PL" || comparer.OrderFieldValue.Trim().ToUpper() == "POL")
+                        if (comparer.OrderFieldValue?.Trim().ToUpper() == "PL" || comparer.OrderFieldValue?.Trim().ToUpper() == "POL")
                         {
-                            if (comparer.ContractorFieldValue.Trim().ToUpper() == "PL" || comparer.ContractorFieldValue.Trim().ToUpper() == "POL")
+                            if (comparer.ContractorFieldValue?.Trim().ToUpper() == "PL" || comparer.ContractorFieldValue?.Trim().ToUpper() == "POL")
                             {
                                 row.DefaultCellStyle.ForeColor = Color.Black;    
                             }
@@ -130,15 +130,15 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
                         // colour; disabling the grid stops editing and selecting.
                         grid.ClearSelection();
                         grid.Enabled = false;
-                        return;
+                        continue;
                     }
 
                     if (comparer.ComparingFieldName == nameof(OrderSaleDocumentDataViewModel.Country))
                     {
                         // Same rule by name: "Polska" and "Poland" count as the same country.
-                        if (comparer.OrderFieldValue.Trim().ToUpper() == "POLSKA" || comparer.OrderFieldValue.Trim().ToUpper() == "POLAND")
+                        if (comparer.OrderFieldValue?.Trim().ToUpper() == "POLSKA" || comparer.OrderFieldValue?.Trim().ToUpper() == "POLAND")
                         {
-                            if (comparer.ContractorFieldValue.Trim().ToUpper() == "POLSKA" || comparer.ContractorFieldValue.Trim().ToUpper() == "POLAND")
+                            if (comparer.ContractorFieldValue?.Trim().ToUpper() == "POLSKA" || comparer.ContractorFieldValue?.Trim().ToUpper() == "POLAND")
                             {
                                 row.DefaultCellStyle.ForeColor = Color.Black;
                             }
@@ -154,7 +154,7 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
 
                         grid.ClearSelection();
                         grid.Enabled = false;
-                        return;
+                        continue;
                     }
                 }
 

@@ -66,6 +66,7 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
             rtbLogs.Text += $"\nOdczytano zamówień : {_orders.Count}";
 
             //orders have ocassionaly the products with the same SKU
+            _products = new List<OrderProduct>();
             foreach (var o in _orders)
             {
                 _products.AddRange(o.Products);
@@ -120,7 +121,7 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
                         {
                             var newId = ar[0]; //moze byc barcode jakis lewy
 
-                            rtbLogs.Text += $"\n stareId:{prod.OrderProductId}, noweId:{newId}";
+                            rtbLogs.Text += $"\n stareId:{prod.ProductId}, noweId:{newId}";
                             // This changes the product in place, so CreateOrders later sends the
                             // swapped ID.
                             prod.ProductId = newId;

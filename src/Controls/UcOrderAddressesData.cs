@@ -51,9 +51,9 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
             _tabPage = tabPage;
 
             // The attribute is added to this instance only, so the PropertyGrid treats all of its
-            // properties as read-only.
-            TypeDescriptor.AddAttributes(_delivery, new Attribute[] { new ReadOnlyAttribute(true) });
-            TypeDescriptor.AddAttributes(_document, new Attribute[] { new ReadOnlyAttribute(true) });
+            // properties as read-only. A null model is skipped and its grid keeps what it showed.
+            if (_delivery != null) TypeDescriptor.AddAttributes(_delivery, new Attribute[] { new ReadOnlyAttribute(true) });
+            if (_document != null) TypeDescriptor.AddAttributes(_document, new Attribute[] { new ReadOnlyAttribute(true) });
             TypeDescriptor.AddAttributes(_pickupPoint, new Attribute[] { new ReadOnlyAttribute(true) });
 
             if (_document != null)
@@ -81,6 +81,10 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
             if (_delivery != null && _delivery is ContractorDeliveryDataViewModel)
             {
                 tabpDeliveryData.Text = "Kontrahent Adres: Dostawy";
+            }
+            else if (_delivery != null)
+            {
+                tabpDeliveryData.Text = "Dostawa";
             }
 
             if (_pickupPoint != null)

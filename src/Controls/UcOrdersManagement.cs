@@ -372,6 +372,8 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
                 }
                 else
                 {
+                    // The old rows go too, so the filter below has no stale orders to show.
+                    _ordersViewModels = new List<OrderViewModel>();
                     ClearOrdersListGrid();
                 }
             }
@@ -759,8 +761,7 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
                         // Results are matched to stored entries by ExternalId when they have one,
                         // otherwise by BaseLinker order id. A matched entry is replaced and an
                         // unmatched one is appended.
-                        index = _orderProcessingDetails.Where(odp => odp.ProcessingNumbers.ExternalId != null).ToList()
-                                                       .FindIndex(opd => opd.ProcessingNumbers.ExternalId.Equals(oDetails.ProcessingNumbers.ExternalId));
+                        index = _orderProcessingDetails.FindIndex(opd => oDetails.ProcessingNumbers.ExternalId.Equals(opd.ProcessingNumbers.ExternalId));
                     }
                     else
                     {
@@ -808,6 +809,7 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
             {
                 var _ls = new LogService();
                 _ls.ZapiszBlad("Baselinker - " + nameof(btnCreateReservation_Click), $"Tworzenie rezerwacji", ex);
+                MessageBox.Show(ex.Message, STR_MSG_CAPTION_RESERVATION_PREPARE, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
@@ -1025,6 +1027,7 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
                 {
                     var logService = new LogService();
                     logService.ZapiszBlad("Baselinker - " + nameof(dgvOrderList_CellContentClick),"Wiersz listy dgvOrderList", ex);
+                    MessageBox.Show(ex.Message, STR_CAP_PDF_SENDING, MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                 }
                 finally
@@ -1097,10 +1100,16 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
         private void btnLinkArticles_Click(object sender, EventArgs e)
         {
             PleaseWaitSmall.Show(this, STR_MSG_WAIT_LINK_ARTICLES);
-            var os = new OrdersService();
-            // Articles are linked for every loaded order, not only the selected ones.
-            os.LinkArticlesForOrders(_orders);
-            PleaseWaitSmall.Close();
+            try
+            {
+                var os = new OrdersService();
+                // Articles are linked for every loaded order, not only the selected ones.
+                os.LinkArticlesForOrders(_orders);
+            }
+            finally
+            {
+                PleaseWaitSmall.Close();
+            }
         }
         #endregion Event Handlers
     }
