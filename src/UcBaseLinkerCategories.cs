@@ -374,7 +374,10 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI
                 out error, null, parentId);
 
             if (!string.IsNullOrEmpty(error))
+            {
                 MessageBox.Show(error);
+                return;
+            }
 
             Category newCategory = new Category(newCategoryId, newCategoryName, parentId);
 
@@ -479,6 +482,13 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI
                             string error;
                             // The rename goes through AddCategory with the existing id and parent.
                             new CategoriesService().AddCategory(_storages[0].storage_id, e.Label, out error, updateCat.category_id,updateCat.parent_id);
+                            // A refused rename keeps the old name on the node and in the cache.
+                            if (!string.IsNullOrEmpty(error))
+                            {
+                                e.CancelEdit = true;
+                                MessageBox.Show(error);
+                                return;
+                            }
                             updateCat = new Category(updateCat.category_id, e.Label, updateCat.parent_id);
                             e.Node.Tag = updateCat;
                             // Keeps _categories in step so Categories and GetCategoryId see the

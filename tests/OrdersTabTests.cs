@@ -40,7 +40,7 @@ namespace BaseLinker.Tests
             Ui.Pump(50);
         }
 
-        private static object Erp(string sql, params object[] args)
+        internal static object Erp(string sql, params object[] args)
         {
             using (var connection = CLOgolne.ZwrocPolaczenie())
             using (var command = connection.CreateCommand())

@@ -64,6 +64,15 @@ namespace BaseLinker.Tests
                         Assert.DoesNotContain("Nowa Kategoria", CategoryNames(env));
                         Assert.Equal(4, ((Category)added.Tag).parent_id);
 
+                        // A rename that BaseLinker refuses, as for a category deleted there meanwhile, keeps the old name.
+                        env.Api("deleteCategory", new { storage_id = "bl_1", category_id = 3 });
+                        var plates = root.Nodes[0].Nodes[1];
+                        var gone = new NodeLabelEditEventArgs(plates, "Półmiski");
+                        Ui.Call(categories, "tvCategories_AfterLabelEdit", tree, gone);
+                        Assert.True(gone.CancelEdit);
+                        Assert.Equal("Talerze", ((Category)plates.Tag).name);
+                        Assert.Contains("Unknown category_id", modals.All);
+
                         Ui.Call(categories, "tvCategories_AfterLabelEdit", tree, new NodeLabelEditEventArgs(root, "Mój sklep"));
                         Assert.Equal("Mój sklep", ConfigCommon.MainCategoryname);
                         Assert.DoesNotContain("Mój sklep", CategoryNames(env));

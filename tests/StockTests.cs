@@ -61,6 +61,16 @@ namespace BaseLinker.Tests
                     Assert.False(main.Calculate);
                     Assert.Equal(10, main.MaximumStock);
                     Assert.Equal("7", new StocksBaseLinkerService().CalculateArticleStock("1"));
+
+                    // A configured warehouse that the ERP no longer has keeps its stored settings.
+                    OrdersTabTests.Erp("DELETE FROM magazyny WHERE mag_id = 1");
+                    using (var stocks = new FrmConfigStocks2(StocksConfigurationMode.Common))
+                    {
+                        stocks.Show();
+                        var gone = Ui.Field<UcBaseLinkerStockGrid>(stocks, "ucBaseLinkerStockGrid").Warehouses.Single(w => w.ID == "1");
+                        Assert.Equal("Magazyn główny", gone.StoreName);
+                        Assert.Equal(10, gone.MaximumStock);
+                    }
                 });
         }
 

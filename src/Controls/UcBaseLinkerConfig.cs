@@ -77,8 +77,8 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
 
         private void btnConfigureStocks_Click(object sender, EventArgs e)
         {
-            var f = new Forms.FrmConfigStocks2(Enum.StocksConfigurationMode.Common, 0, "");
-            f.ShowDialog();
+            using (var f = new Forms.FrmConfigStocks2(Enum.StocksConfigurationMode.Common, 0, ""))
+                f.ShowDialog();
         }
 
         /// <summary> 

@@ -142,8 +142,11 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Forms
                 ucArticleIntegrationGrid.SetCategories(_categories);
 
                 // This reads Contractor when the queued task runs, not when it is queued. If the
-                // contractor id was -1, or the load failed, Contractor is null at that point.
+                // contractor id was -1, or the load failed, Contractor is null at that point and
+                // the grid gets no contractor pricing.
                 // Index 0 of Wyliczanie_ujemnego_rabatu needs at least one element.
+                if (Contractor == null)
+                    return;
                 var contractorPriceInfo = new ContractorPriceInfo(Contractor.Kontr_id, Contractor.Filia_id, Contractor.Wyliczanie_ujemnego_rabatu[0], Contractor.Nr_waluty);
                 ucArticleIntegrationGrid.SetContractor(contractorPriceInfo);
 
@@ -169,8 +172,8 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Forms
             try
             {
                 // The body shows message boxes and sets labels, so it is queued on the UI thread's
-                // scheduler. An exception thrown inside the task never reaches the catch below;
-                // only a failure to queue the task does.
+                // scheduler. An exception thrown inside the task never reaches the catch below,
+                // so the continuation logs it; the catch logs a failure to queue the task.
                 Task.Factory.StartNew(() =>
                 {
                     if (!ConfigCommon.Loaded)
@@ -189,7 +192,8 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Forms
 
                     lblSelectedContractor.Text = _contractor.Skrot + " " + _contractor.Nazwa;
                     lblSelectedContractor.Tag = _contractor.Kontr_id;
-                }, System.Threading.CancellationToken.None, TaskCreationOptions.LongRunning, TaskScheduler.FromCurrentSynchronizationContext());
+                }, System.Threading.CancellationToken.None, TaskCreationOptions.LongRunning, TaskScheduler.FromCurrentSynchronizationContext())
+                .ContinueWith(t => new LogService().ZapiszBlad("Baselinker - LoadContractor", "Ładowanie kontrahenta", t.Exception), TaskContinuationOptions.OnlyOnFaulted);
 
 
             }

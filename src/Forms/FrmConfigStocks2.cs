@@ -280,7 +280,7 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Forms
             foreach (var configWarehouse in config.WarehousesSettings)
             {
                 // Sprawdzam czy config.warehouse istnieje w liście magazynów
-                Common.Entities.Warehouse warehouse = warehousesWithStock.SingleOrDefault(wh => wh.ID == configWarehouse.ID && wh.StoreType == configWarehouse.StoreType);
+                Common.Entities.Warehouse warehouse = warehousesWithStock.SingleOrDefault(wh => wh.ID == configWarehouse.ID && wh.StoreType == configWarehouse.StoreType) ?? new Common.Entities.Warehouse();
 
                 // Jeżeli nie istnieje to ustawia wszystko z configu na wszelki wypadek
                 if (warehouse.ID == string.Empty)
