@@ -141,6 +141,8 @@ namespace BaseLinker.Tests
                 Ui.Run(() =>
                 {
                     new ArticleBaseLinkerService().InsertOrUpdateArticle_BaseLinkerCommand(new ArticleBaseLinkerBase(2, "101", "3"), false);
+                    // A till's letter for the same 23% rate: two designations share the article's rate.
+                    OrdersTabTests.Erp("INSERT INTO stawki_vat VALUES (6, 'A', 23)");
                     IProduct told = null;
                     Product_ChangedEventHandler listener = (s, e) => told = e.Product;
                     var checkedForm = false;
@@ -176,10 +178,10 @@ namespace BaseLinker.Tests
                 });
         }
 
-        private static string Png(int width, Color color)
+        private static string Png(int width, Color color, int height = 10)
         {
             var path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".png");
-            using (var bitmap = new Bitmap(width, 10))
+            using (var bitmap = new Bitmap(width, height))
             {
                 using (var g = Graphics.FromImage(bitmap)) g.Clear(color);
                 bitmap.Save(path);
@@ -200,8 +202,11 @@ namespace BaseLinker.Tests
                 Ui.Run(() =>
                 {
                     string url = null;
+                    var previewSize = Size.Empty;
                     using (var modals = new Modals(dialog =>
                     {
+                        if (dialog is FrmPicturePreview)
+                            previewSize = dialog.Size;
                         if (!(dialog is FrmAddUrl address))
                             return dialog is FrmPicturePreview ? DialogResult.Cancel : DialogResult.Yes;
                         Ui.Field<TextBox>(address, "tbUrl").Text = " " + url + " ";
@@ -251,6 +256,10 @@ namespace BaseLinker.Tests
                             Assert.Equal(20, added.Width);
                         Ui.Call(manager, "pbMainImage_DoubleClick", null, EventArgs.Empty);
                         Assert.Contains(modals.Texts, t => t.StartsWith("Podgląd obrazu"));
+                        // An image taller than the screen is previewed within it.
+                        manager.LocalSourceImages = new[] { Png(20, Color.Blue, Screen.PrimaryScreen.Bounds.Height + 500) };
+                        Ui.Call(source.Controls.OfType<PictureBox>().Single(), "OnDoubleClick", EventArgs.Empty);
+                        Assert.InRange(previewSize.Height, 1, Screen.PrimaryScreen.Bounds.Height);
 
                         manager.LocalSourceImages = Enumerable.Range(0, 16).Select(i => Png(5 + i, Color.Blue)).ToArray();
                         source.SelectedImagesInformation = source.ImagesInfo.Values.ToList();

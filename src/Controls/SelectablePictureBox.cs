@@ -79,9 +79,9 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
 
             if (tagImageInformation != null)
             {
-                var pictureGalleryForm = new FrmPicturePreview(tagImageInformation.OriginalPath);
-                // Modal, so base handlers run only after the preview closes.
-                pictureGalleryForm.ShowDialog();
+                using (var pictureGalleryForm = new FrmPicturePreview(tagImageInformation.OriginalPath))
+                    // Modal, so base handlers run only after the preview closes.
+                    pictureGalleryForm.ShowDialog();
             }
             base.OnDoubleClick(e);
         }
@@ -132,8 +132,8 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
                 internalRect.Inflate(default(int), default(int));
                 // Inset 3 px per edge: a 100×80 control gets a 94×74 fill at (3,3).
                 externalRect.Inflate(-3, -3);
-                SolidBrush selectionBrush = new SolidBrush(Color.FromArgb(128, 137, 196, 244));
-                pe.Graphics.FillRectangle(selectionBrush, externalRect);
+                using (SolidBrush selectionBrush = new SolidBrush(Color.FromArgb(128, 137, 196, 244)))
+                    pe.Graphics.FillRectangle(selectionBrush, externalRect);
                 ControlPaint.DrawSelectionFrame(pe.Graphics, true, internalRect, externalRect, SystemColors.ActiveBorder);
             }
         }

@@ -219,7 +219,8 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
             {
                 images.Add(fi.FullName);
             }
-            return images.ToArray();
+            // A file that matches more than one pattern is listed once.
+            return images.Distinct().ToArray();
         }
         #endregion
 
@@ -238,7 +239,9 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
             {
                 MainImageInfo.TempPath = MainImageInfo.OriginalPath;
             }
-            pbMainImage.Image = Image.FromFile(MainImageInfo.OriginalPath);
+            var shownImage = pbMainImage.Image;
+            pbMainImage.Image = Image.FromFile(MainImageInfo.TempPath);
+            shownImage?.Dispose();
             Invalidate();
         }
 
@@ -258,6 +261,8 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
                 if (imageType == ImageStringType.HttpUrl || imageType == ImageStringType.HttpsUrl)
                 {
                     MainImageInfo = new PictureGalleryImageInformation();
+                    // The image shown so far is let go once the new one is in place.
+                    var shownImage = pbMainImage.Image;
 
                     var url = _baseLinkerProductImages[0];
 
@@ -275,12 +280,15 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
                     {
                         pbMainImage.Image = Image.FromFile(MainImageInfo.TempPath);
                     }
+                    shownImage?.Dispose();
                 }
             }
             else
             {
                 // This is reached when there are no product images, or the array is null.
+                var shownImage = pbMainImage.Image;
                 pbMainImage.Image = Properties.Resources.round_no_photography_white_48dp;
+                shownImage?.Dispose();
             }
         }
 
@@ -323,16 +331,17 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
             if (MainImageInfo == null || string.IsNullOrEmpty(MainImageInfo.TempPath))
                 return;
 
-            var frmImagePreview = new FrmPicturePreview()
+            using (var frmImagePreview = new FrmPicturePreview()
             {
                 PictureBox =
                 {
                     Image = Image.FromFile(MainImageInfo.TempPath)
                 }
-            };
-
-            frmImagePreview.AdjustLocation();
-            frmImagePreview.ShowDialog();
+            })
+            {
+                frmImagePreview.AdjustLocation();
+                frmImagePreview.ShowDialog();
+            }
         }
 
         #endregion
@@ -389,7 +398,9 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
             //new MainImage is choosed by user
             MainImageInfo = picGalBaseLinker.SelectedImagesInformation.First();
             MainImageInfo.TempPath = MainImageInfo.OriginalPath;
+            var shownImage = pbMainImage.Image;
             pbMainImage.Image = Image.FromFile(MainImageInfo.TempPath);
+            shownImage?.Dispose();
 
             //API overite first added image and set ist as main
             //So when we inster main image as first, we also need to
@@ -399,8 +410,9 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
                 , MainImageInfo
                 , oldMainImage);
 
-            //Send images to BaseLinker
-            SendImagesAndRefreshProduct(imageArray);
+            //Send images to BaseLinker; a refused send brings the old main image back
+            if (!SendImagesAndRefreshProduct(imageArray))
+                ChangeMainImage(oldMainImage);
             SetDefaultCursor();
 
             //Preeing .innerPictureBOx.Image, cleanu old reference to prevent memor leak
@@ -409,9 +421,9 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
 
         /// <summary>
         /// Requires SetProduct to have been called first, because _product.Id is read
-        /// unconditionally.
+        /// unconditionally. Returns whether the service took the images.
         /// </summary>
-        private void SendImagesAndRefreshProduct(string[] ImageArray)
+        private bool SendImagesAndRefreshProduct(string[] ImageArray)
         {
             var operationStatus = ProductHelper.SendImages(ImageArray, _product.Id, string.Empty);
 
@@ -432,6 +444,7 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
             }
 
             GC.Collect();
+            return operationStatus == _product.Id;
         }
 
         /// <summary>
@@ -513,7 +526,8 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
                     .ToDictionary(kp => kp.Key, kp => kp.Value);
 
 
-                //info about operation
+                //info about operation; a refused send shows the images again
+                var shownImages = BaseLinkerProductImages;
                 BaseLinkerProductImages = imageInfoNotSelcted.Select(x => x.Key).ToArray();
 
                 // The images that remain are re-sent as data, in dictionary order, and this list
@@ -525,7 +539,8 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
                     base64Images.Add("data:" + ImageHelpers.ImageToBase64(imageInfo.OriginalPath));
                 }
 
-                SendImagesAndRefreshProduct(base64Images.ToArray());
+                if (!SendImagesAndRefreshProduct(base64Images.ToArray()))
+                    BaseLinkerProductImages = shownImages;
             }
             // This is reached whether or not the user confirmed, so the wait cursor is always
             // cleared.

@@ -209,16 +209,16 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
             tbWeight.Text = _article.Weight.ToString();
 
             PrepareTaxRatesAndFillCombo();
-            // Single requires exactly one entry in _taxRates whose Value equals the article's
-            // rate, and it throws otherwise. _taxRates also holds the "Stawka VAT" placeholder
+            // The first entry in _taxRates whose Value equals the article's rate is selected, and
+            // none when no entry has it. _taxRates also holds the "Stawka VAT" placeholder
             // with value -1, so an article rate of -1 selects that placeholder.
-            cbTaxRate.SelectedItem = _taxRates.Where(x => x.Value == _article.TaxRate).Single();
+            cbTaxRate.SelectedItem = _taxRates.Where(x => x.Value == _article.TaxRate).FirstOrDefault();
 
             if (_article.Images != null && _article.Images.Count() > 0)
             {
                 ImageStringType type = ImageHelpers.GetImageStringType(_article.Images[0]);
-                // Only an http(s) or LocalFile first image is loaded. For other types the picture box
-                // keeps whatever it showed before.
+                // Only an http(s) or LocalFile first image is loaded. For other types the placeholder
+                // is shown, as with no images.
                 if (type == ImageStringType.HttpUrl || type == ImageStringType.HttpsUrl || type == ImageStringType.LocalFile)
                 {
                     MainImageInfo.OriginalPath = _article.Images[0];
@@ -233,12 +233,21 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
                     }
                     else
                     {
+                        var shownImage = pbMainImage.Image;
                         pbMainImage.Image = Image.FromFile(MainImageInfo.TempPath);
+                        shownImage?.Dispose();
                     }
+                }
+                else
+                {
+                    MainImageInfo = new PictureGalleryImageInformation();
+                    pbMainImage.Image = Properties.Resources.round_no_photography_white_48dp;
                 }
             }
             else
             {
+                // No earlier article's image stays behind for the preview.
+                MainImageInfo = new PictureGalleryImageInformation();
                 pbMainImage.Image = Properties.Resources.round_no_photography_white_48dp;
             }
 
@@ -259,8 +268,10 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
                 this.MainImageInfo.TempPath = this.MainImageInfo.OriginalPath;
             }
 
-            // The picture is always read from OriginalPath, whatever TempPath holds.
-            pbMainImage.Image = Image.FromFile(this.MainImageInfo.OriginalPath);
+            // The picture is read from the local TempPath, as OriginalPath may be a web address.
+            var shownImage = pbMainImage.Image;
+            pbMainImage.Image = Image.FromFile(this.MainImageInfo.TempPath);
+            shownImage?.Dispose();
             Invalidate();
         }
 
@@ -347,8 +358,9 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
                     return;
                 }
 
-                // When no category matches, the first item in the list is selected.
-                cbCategory.SelectedIndex = 0;
+                // When no category matches, the first item in the list is selected, if there is one.
+                if (cbCategory.Items.Count > 0)
+                    cbCategory.SelectedIndex = 0;
             }
             #endregion
         }
@@ -374,11 +386,12 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
             if (this.MainImageInfo == null || String.IsNullOrEmpty(this.MainImageInfo.TempPath))
                 return;
 
-            FrmPicturePreview frmPicturePreview = new FrmPicturePreview();
-
-            frmPicturePreview.PictureBox.Image = Image.FromFile(this.MainImageInfo.TempPath);
-            frmPicturePreview.AdjustLocation();
-            frmPicturePreview.ShowDialog();
+            using (FrmPicturePreview frmPicturePreview = new FrmPicturePreview())
+            {
+                frmPicturePreview.PictureBox.Image = Image.FromFile(this.MainImageInfo.TempPath);
+                frmPicturePreview.AdjustLocation();
+                frmPicturePreview.ShowDialog();
+            }
         }
 
         private void btnConfigStocks_Click(object sender, EventArgs e)
@@ -386,7 +399,7 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
             // Stock rules can be configured only for an ERP article, so Article is cast to Product.
             if (Article is Common.Entities.Product)
             {
-                FrmConfigStocks2 frm = new FrmConfigStocks2(GALBEVIA.Integrations.BaseLinker.GUI.Enum.StocksConfigurationMode.Article, ((Common.Entities.Product)Article).ArticleId, Article.SKU??"");
+                using (FrmConfigStocks2 frm = new FrmConfigStocks2(GALBEVIA.Integrations.BaseLinker.GUI.Enum.StocksConfigurationMode.Article, ((Common.Entities.Product)Article).ArticleId, Article.SKU??""))
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
                     string calculatedStock, tooltipText;

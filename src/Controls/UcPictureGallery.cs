@@ -213,6 +213,8 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
 			SelectablePictureBox spcb = Get_Empty_SelectablePictureBox(index);
 			spcb.ContextMenuStrip = ctsGalleryThumbMode;
 			SelectablePictureBoxAttachEvents(spcb);
+			// Frees the placeholder bitmap before the real picture replaces it.
+			spcb.Image.Dispose();
 			if (GenerateThumbinails)
 			{
 				// Image.FromFile keeps the file open until the image is disposed, which
@@ -286,13 +288,14 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
 				var supportedFilesType = ImageFileFilter.Replace(" ", string.Empty).Split(',').ToList();
 				List<FileInfo> supportedFilesList = new List<FileInfo>();
 				supportedFilesType.ForEach(fileType => supportedFilesList.AddRange(directoryInfo.GetFiles(fileType)));
-				foreach (FileInfo file in supportedFilesList)
+				// A file that matches more than one pattern is drawn once.
+				foreach (FileInfo file in supportedFilesList.GroupBy(f => f.FullName).Select(g => g.First()))
 				{
 					var imgInformation = new PictureGalleryImageInformation();
 					imgInformation.Name = file.Name;
 					imgInformation.OriginalPath = file.FullName;
-					// Keying by FullName lets a file that is already loaded, or that matches more
-					// than one pattern, reuse its entry instead of throwing on Add.
+					// Keying by FullName lets a file that is already loaded reuse its entry instead
+					// of throwing on Add.
 					if (!_imagesInfo.ContainsKey(file.FullName))
 					{
 						if (GenerateThumbinails)
@@ -563,10 +566,13 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
 			base.OnPaint(e);
 			// Alpha 128 makes the frame half transparent; it is painted only while a drag is in
 			// progress.
-			var semiTransparetBrush = new SolidBrush(Color.FromArgb(128, 137, 196, 244));
-			if (_drawing)
+			using (var semiTransparetBrush = new SolidBrush(Color.FromArgb(128, 137, 196, 244)))
 			{
-				e.Graphics.FillRegion(semiTransparetBrush, new Region(GetRectangle()));
+				if (_drawing)
+				{
+					using (var region = new Region(GetRectangle()))
+						e.Graphics.FillRegion(semiTransparetBrush, region);
+				}
 			}
 		}
 	}

@@ -168,9 +168,9 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Forms
 
         private void Product_Changed(object sender, ProductChangedEventArgs e)
         {
-            // Notifications without an id are ignored. Otherwise the product is replaced, and the
-            // images tab shows it the next time it is selected.
-            if (string.IsNullOrEmpty(e.Id))
+            // Notifications without an id, or for another product, are ignored. Otherwise the
+            // product is replaced, and the images tab shows it the next time it is selected.
+            if (string.IsNullOrEmpty(e.Id) || e.Id != _prod_id)
             {
                 return;
             }

@@ -32,10 +32,10 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Forms
                 var ActiveScreen = Screen.FromPoint(Cursor.Position);
                 // Manual start position lets the Left and Top set below take effect.
                 this.StartPosition = FormStartPosition.Manual;
-                // The image size is used when it is smaller than the screen in either dimension;
-                // only an image at least as large in both takes the full screen bounds. For
-                // example, 800x2000 on a 1920x1080 screen gives an 800x2000 window.
-                if (this.pbPreview.Image.Size.Width < ActiveScreen.Bounds.Width || this.pbPreview.Image.Size.Height < ActiveScreen.Bounds.Height)
+                // The image size is used when it is smaller than the screen in both dimensions;
+                // an image as large in either takes the full screen bounds. For example,
+                // 800x2000 on a 1920x1080 screen gives a 1920x1080 window.
+                if (this.pbPreview.Image.Size.Width < ActiveScreen.Bounds.Width && this.pbPreview.Image.Size.Height < ActiveScreen.Bounds.Height)
                 {
                     this.Width = pbPreview.Image.Size.Width;
                     this.Height = pbPreview.Image.Size.Height;
@@ -79,15 +79,15 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Forms
         }
 
         /// <summary>
-        /// Only width is compared: an image wider than the form is zoomed to fit, otherwise it is
-        /// shown at native size, centred.
+        /// An image wider or taller than the form is zoomed to fit, otherwise it is shown at
+        /// native size, centred.
         /// </summary>
         private void PicturePreviewForm_SizeChanged(object sender, EventArgs e)
         {
             if (this.PictureBox.Image == null)
                 return;
 
-            if (pbPreview.Image.Size.Width > this.Width)
+            if (pbPreview.Image.Size.Width > this.Width || pbPreview.Image.Size.Height > this.Height)
                 pbPreview.SizeMode = PictureBoxSizeMode.Zoom;
             else
                 pbPreview.SizeMode = PictureBoxSizeMode.CenterImage;
