@@ -214,6 +214,8 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
             // with value -1, so an article rate of -1 selects that placeholder.
             cbTaxRate.SelectedItem = _taxRates.Where(x => x.Value == _article.TaxRate).FirstOrDefault();
 
+            // Every branch below shows a new picture, so the one shown so far is let go after it.
+            var shownImage = pbMainImage.Image;
             if (_article.Images != null && _article.Images.Count() > 0)
             {
                 ImageStringType type = ImageHelpers.GetImageStringType(_article.Images[0]);
@@ -233,9 +235,7 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
                     }
                     else
                     {
-                        var shownImage = pbMainImage.Image;
                         pbMainImage.Image = Image.FromFile(MainImageInfo.TempPath);
-                        shownImage?.Dispose();
                     }
                 }
                 else
@@ -250,6 +250,7 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
                 MainImageInfo = new PictureGalleryImageInformation();
                 pbMainImage.Image = Properties.Resources.round_no_photography_white_48dp;
             }
+            shownImage?.Dispose();
 
             Refresh();
         }
