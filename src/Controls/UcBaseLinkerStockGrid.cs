@@ -154,10 +154,10 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
             if (e.ColumnIndex == col_MinimumStock.Index
                 || e.ColumnIndex == col_MaximumStock.Index)
             {
-                int isValid;
+                int cellValue;
                 // Empty or non-numeric text, or a number outside the int range, cancels the edit
                 // and keeps the cell in edit mode.
-                if (!int.TryParse(Convert.ToString(e.FormattedValue), out isValid))
+                if (!int.TryParse(Convert.ToString(e.FormattedValue), out cellValue))
                 {
                     e.Cancel = true;
                     MessageBox.Show(
@@ -169,11 +169,11 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
                 else
                 {
                     // A negative limit is written back to the cell as 0.
-                    if (isValid < 0)
+                    if (cellValue < 0)
                         dgvStocks.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = 0;
 
                     // Any positive limit marks the warehouse for use.
-                    if (isValid > 0)
+                    if (cellValue > 0)
                         (dgvStocks.Rows[e.RowIndex].DataBoundItem as Warehouse).Calculate = true;
 
                     if (e.ColumnIndex == col_MinimumStock.Index)
@@ -184,7 +184,7 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
                         // The minimum may not exceed an active maximum, e.g. min 15 with max 10
                         // sets the minimum to 10; when the maximum is ignored, any minimum is
                         // kept.
-                        if (isValid > max && !ignoreMax)
+                        if (cellValue > max && !ignoreMax)
                         {
                             MessageBox.Show("Wartość komórki Nie może być większa od Maximum magazynu !");
                             (dgvStocks.Rows[e.RowIndex].DataBoundItem as Warehouse).MinimumStock = max;
@@ -197,7 +197,7 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
                         bool ignoreMin = (bool)dgvStocks.Rows[e.RowIndex].Cells[col_IgnoreMinimumStock.Index].Value;
                         // The maximum may not fall below an active minimum, e.g. max 3 with min 5
                         // sets the maximum to 5.
-                        if (isValid < min && !ignoreMin)
+                        if (cellValue < min && !ignoreMin)
                         {
                             MessageBox.Show("Wartość komórki Nie może być mniejsza od Minimum magazynu !");
                             (dgvStocks.Rows[e.RowIndex].DataBoundItem as Warehouse).MaximumStock = min;

@@ -210,7 +210,7 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Forms
                 // Reading Result blocks the calling thread while the task is queued on that same
                 // thread's scheduler. This is only legal as long as the task runs inline;
                 // ShowConfigTab runs only after the task has returned.
-                bool articleNotExist = Task.Factory.StartNew(() =>
+                bool articleExists = Task.Factory.StartNew(() =>
                 {
                     if (ConfigCommon.DeliveryCostArticleId != -1)
                     {
@@ -228,9 +228,8 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Forms
                     }
                     return true;
                 }, System.Threading.CancellationToken.None, TaskCreationOptions.LongRunning, TaskScheduler.FromCurrentSynchronizationContext()).Result;
-                // The name reads backwards: false means the configured delivery-cost article id
-                // did not resolve to an article.
-                if (!articleNotExist)
+                // False means the configured delivery-cost article id did not resolve to an article.
+                if (!articleExists)
                     ShowConfigTab();
             }
             catch (Exception x)
