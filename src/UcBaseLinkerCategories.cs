@@ -202,15 +202,12 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI
             if (Categories == null)
                 return string.Empty;
 
-            int catId;
-            string returnValue;
             // A name that matches nothing makes First throw. The catch logs it and returns an
             // empty string, the same result as when nothing is loaded. With repeated names the
             // first match wins.
             try
             {
-                catId = Categories.Where(x => (x.name == categoryName)).Select(x => x.category_id).First();
-                returnValue = catId.ToString();
+                return Categories.Where(x => (x.name == categoryName)).Select(x => x.category_id).First().ToString();
             }
             catch (Exception ex)
             {
@@ -218,7 +215,6 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI
                     "Pobieranie id kategorii", ex);
                 return string.Empty;
             }
-            return returnValue;        
         }
 
         /// <summary>
@@ -227,11 +223,8 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI
         /// <returns></returns>
         private Storage[] GetStorages()
         {
-            String errors;
-            Storage[] storage;
-
             StorageService storageService = new StorageService();
-            storage = storageService.GetStorages(out errors);
+            Storage[] storage = storageService.GetStorages(out String errors);
 
             // On a service error the message is shown and null is returned, so GetCategories then
             // also reports that there are no storages.
@@ -381,7 +374,7 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI
 
             Category newCategory = new Category(newCategoryId, newCategoryName, parentId);
 
-            TreeNode newNote = new TreeNode
+            TreeNode newNode = new TreeNode
             {
                 Name = newCategoryName,
                 Text = newCategoryName,
@@ -390,8 +383,8 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI
 
             // The node goes under the selected node and then goes straight into label editing. The
             // rename handler sends the typed name together with the returned id.
-            tvCategories.SelectedNode.Nodes.Add(newNote);
-            _selectedNode = newNote;
+            tvCategories.SelectedNode.Nodes.Add(newNode);
+            _selectedNode = newNode;
             ctxEditCategory_Click(sender, e);
         }
 

@@ -181,8 +181,7 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Forms
                 return null;
             }
 
-            WarehouseConfigInstance globalConfig = new WarehouseConfigInstance().FromGlobal();
-            return globalConfig;
+            return new WarehouseConfigInstance().FromGlobal();
         }
 
         private WarehouseConfigInstance GetArticleWarehouseConfig(int articleId)
@@ -205,8 +204,7 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Forms
                 return new WarehouseConfigInstance().FromJson(articleJsonConfig);
             }
 
-            WarehouseConfigInstance globalConfig = new WarehouseConfigInstance().FromGlobal();
-            return globalConfig;
+            return new WarehouseConfigInstance().FromGlobal();
         }
 
         /// <summary>
@@ -217,12 +215,9 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Forms
         {
             StocksBaseLinkerService stockBaseLinkerService = new StocksBaseLinkerService();
 
-            List<Common.Entities.Warehouse> allWarehouses =
-                stockBaseLinkerService.GetLocalWarehouses()
+            return stockBaseLinkerService.GetLocalWarehouses()
                 .Concat(stockBaseLinkerService.GetSelroTroWarehouses())
                 .Concat(stockBaseLinkerService.GetAlternativeProvidersWarehouses()).ToList();
-
-            return allWarehouses;
         }
 
         private List<Common.Entities.Warehouse> SetActualStocks(List<Common.Entities.Warehouse> warehouses, string articleId)
@@ -353,8 +348,7 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Forms
             // In fixed mode the warehouse sum is discarded and FixedStock is returned as is.
             if (!config.IgnoreFixedStock)
             {
-                baseLinkerStock = config.FixedStock;
-                return baseLinkerStock;
+                return config.FixedStock;
             }
 
             if (baseLinkerStock < config.MinimumStock && !config.IgnoreMinimumStock)
