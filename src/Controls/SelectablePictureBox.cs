@@ -34,7 +34,7 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
             // reach it.
             this.SetStyle(ControlStyles.Selectable, true);
             TabStop = true;
-            TabIndex = default(int);
+            TabIndex = 0;
             BorderStyle = BorderStyle.FixedSingle;
         }
         #endregion Constructor
@@ -129,7 +129,7 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
                 var rect = ClientRectangle;
                 var internalRect = new Rectangle(rect.Location, rect.Size);
                 var externalRect = new Rectangle(rect.Location, rect.Size);
-                internalRect.Inflate(default(int), default(int));
+                internalRect.Inflate(0, 0);
                 // Inset 3 px per edge: a 100×80 control gets a 94×74 fill at (3,3).
                 externalRect.Inflate(-3, -3);
                 using (SolidBrush selectionBrush = new SolidBrush(Color.FromArgb(128, 137, 196, 244)))

@@ -142,26 +142,26 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
                 {
                     // The folder is taken from the first selected name, or from the placeholder
                     // name when only a folder was confirmed.
-                    var DirectoryPath = Path.GetDirectoryName(openFileDialog.FileName);
+                    var directoryPath = Path.GetDirectoryName(openFileDialog.FileName);
                     var names = openFileDialog.FileNames;
                     // The placeholder entry is dropped, so a folder-only pick leaves the list
                     // empty and the folder is scanned below.
                     names = names
                         .Where(x => !x.Contains(STR_MSG_PICK_UP_FILES_OR_FOLDER))
-                        .Select(x => x).ToArray();
+                        .ToArray();
 
                     if (names == null || names.Length == 0)
                     {
                         // If the folder does not exist, the empty list is kept and the source
                         // gallery is loaded empty.
-                        if (Directory.Exists(DirectoryPath))
+                        if (Directory.Exists(directoryPath))
                         {
-                            names = LoadImagesFromDirectory(DirectoryPath);
+                            names = LoadImagesFromDirectory(directoryPath);
                         }
                     }
 
                     LocalSourceImages = names;
-                    tbSourceCatalog.Text = DirectoryPath;
+                    tbSourceCatalog.Text = directoryPath;
                 }
             }
         }
@@ -533,9 +533,8 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
                 // The images that remain are re-sent as data, in dictionary order, and this list
                 // replaces the product's images.
                 var base64Images = new List<string>();
-                foreach (var kpKey in imageInfoNotSelcted)
+                foreach (var imageInfo in imageInfoNotSelcted.Values)
                 {
-                    var imageInfo = kpKey.Value;
                     base64Images.Add("data:" + ImageHelpers.ImageToBase64(imageInfo.OriginalPath));
                 }
 

@@ -111,8 +111,8 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
 
             // pobranie i ustawienie cen
             ContractorPriceService cps = new ContractorPriceService();
-            SelroTro.ObiektyDanych.CLKontrahent contractorSignInInfo = BaseLinker.GUI.Forms.FrmBaseLinker.Contractor;
-            Common.Entities.SelroTro.ContractorPriceInfo contractorPriceInfo = new Common.Entities.SelroTro.ContractorPriceInfo(contractorSignInInfo.Kontr_id, contractorSignInInfo.Filia_id, contractorSignInInfo.Wyliczanie_ujemnego_rabatu[0], contractorSignInInfo.Nr_waluty);
+            SelroTro.ObiektyDanych.CLKontrahent contractor = BaseLinker.GUI.Forms.FrmBaseLinker.Contractor;
+            Common.Entities.SelroTro.ContractorPriceInfo contractorPriceInfo = new Common.Entities.SelroTro.ContractorPriceInfo(contractor.Kontr_id, contractor.Filia_id, contractor.Wyliczanie_ujemnego_rabatu[0], contractor.Nr_waluty);
 
             decimal price = cps.GetPrices(product, contractorPriceInfo);
 
@@ -420,11 +420,11 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
         /// </summary>
         private string GetActualStock(string articleId, out string calculatedStock, out string tooltipText)
         {
-            var ss = new StocksBaseLinkerService();
+            var stocksBaseLinkerService = new StocksBaseLinkerService();
 
             List<Common.Entities.Warehouse> warehousesWithStock;
 
-            calculatedStock = ss.CalculateArticleStock(articleId, out warehousesWithStock);
+            calculatedStock = stocksBaseLinkerService.CalculateArticleStock(articleId, out warehousesWithStock);
 
             tooltipText = GetArticleWarehouseInfo(warehousesWithStock);
 

@@ -310,11 +310,11 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
 			}
 			else
 			{
-				if (_imagesInfo != null && _imagesInfo?.Count > 0)
+				if (_imagesInfo != null && _imagesInfo.Count > 0)
 				{
 					// If any entry has Index null or -2, every image is drawn directly; otherwise
 					// the capped placeholder path below is used.
-					if (_imagesInfo.Values.OrderBy(x => x.Index).ToArray().Any(x => x.Index == null || x.Index == -2))
+					if (_imagesInfo.Values.Any(x => x.Index == null || x.Index == -2))
 					{
 						foreach (var imgInformation in _imagesInfo.Values)
 						{
@@ -482,7 +482,7 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
 				// The loop ends only once this control holds no child controls at all, so it keeps
 				// passing over Controls until every SelectablePictureBox has been disposed and
 				// removed.
-				exit = this.Controls.Count > 0 ? false : true;
+				exit = this.Controls.Count == 0;
 			}
 		}
 

@@ -29,26 +29,26 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Forms
         {
             try
             {
-                var ActiveScreen = Screen.FromPoint(Cursor.Position);
+                var activeScreen = Screen.FromPoint(Cursor.Position);
                 // Manual start position lets the Left and Top set below take effect.
                 this.StartPosition = FormStartPosition.Manual;
                 // The image size is used when it is smaller than the screen in both dimensions;
                 // an image as large in either takes the full screen bounds. For example,
                 // 800x2000 on a 1920x1080 screen gives a 1920x1080 window.
-                if (this.pbPreview.Image.Size.Width < ActiveScreen.Bounds.Width && this.pbPreview.Image.Size.Height < ActiveScreen.Bounds.Height)
+                if (this.pbPreview.Image.Size.Width < activeScreen.Bounds.Width && this.pbPreview.Image.Size.Height < activeScreen.Bounds.Height)
                 {
                     this.Width = pbPreview.Image.Size.Width;
                     this.Height = pbPreview.Image.Size.Height;
                 }
                 else
                 {
-                    this.Width = ActiveScreen.Bounds.Width;
-                    this.Height = ActiveScreen.Bounds.Height;
+                    this.Width = activeScreen.Bounds.Width;
+                    this.Height = activeScreen.Bounds.Height;
                 }
                 // Centres the window on the screen under the cursor: left = screen left + screen
                 // width/2 - window width/2, using integer division.
-                this.Left = ActiveScreen.Bounds.Left + ActiveScreen.Bounds.Width / 2 - Width / 2;
-                this.Top = ActiveScreen.Bounds.Top + ActiveScreen.Bounds.Height / 2 - Height / 2;
+                this.Left = activeScreen.Bounds.Left + activeScreen.Bounds.Width / 2 - Width / 2;
+                this.Top = activeScreen.Bounds.Top + activeScreen.Bounds.Height / 2 - Height / 2;
                 this.Location.Offset(Left-pbPreview.Image.Width/2,Top-pbPreview.Image.Height/2);
 
             }
