@@ -305,7 +305,7 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
                 {
                     // Only properties carrying exactly DisplayNameAttribute become rows.
                     // Subclasses of the attribute are not matched.
-                    var attribute = property.GetCustomAttributes(false).ToList().Where(x => x.GetType() == typeof(DisplayNameAttribute)).FirstOrDefault() as DisplayNameAttribute;
+                    var attribute = property.GetCustomAttributes(false).Where(x => x.GetType() == typeof(DisplayNameAttribute)).FirstOrDefault() as DisplayNameAttribute;
                     if (attribute != null)
                     {
                         var fieldName = property.Name;
@@ -319,9 +319,6 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
                         Add(new GridComparer(fieldName, displayName, orderValue, contractorValue));
                     }
                 }
-                
-
-                this.ToList();
             }
 
             #endregion

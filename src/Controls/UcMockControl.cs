@@ -233,9 +233,7 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
         private int? CreateOrder(Order order, out string error)
         {
             var service = new OrdersService();
-            var result = service.AddOrder(order, out error);
-
-            return result;
+            return service.AddOrder(order, out error);
         }
 
         private List<Product> GetProducts(List<OrderProduct> products)
@@ -245,15 +243,12 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
                 return null;
             }
 
-            var skus = new List<string>();
             // Duplicate SKUs across orders collapse here, so each SKU is looked up in the database
             // once.
-            skus = products.Select(p => p.SKU).Distinct().ToList();
+            var skus = products.Select(p => p.SKU).Distinct().ToList();
 
             var serv = new ProductService();
-            var result = serv.GetProductsFromDB(skus);
-
-            return result;
+            return serv.GetProductsFromDB(skus);
         }
 
         private void SetupDefaultStatusOrderId()

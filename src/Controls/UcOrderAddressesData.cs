@@ -63,12 +63,12 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
 
             // For an order document, the tab title carries its DocumentKind. For a contractor
             // document, a fixed contractor title is used.
-            if (_document != null && _document is OrderSaleDocumentDataViewModel)
+            if (_document is OrderSaleDocumentDataViewModel)
             {
                 tabpSaleDocumentData.Text = "Dokument sprzedaży: " + ((OrderSaleDocumentDataViewModel)_document).DocumentKind;
             }
 
-            if (_document != null && _document is ContractorSaleDocumentDataViewModel)
+            if (_document is ContractorSaleDocumentDataViewModel)
             {
                 tabpSaleDocumentData.Text = "Kontrahent - Adres dok. Sprzedaży";
             }
@@ -78,7 +78,7 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
                 propGridDeliveryData.SelectedObject = _delivery;
             }
 
-            if (_delivery != null && _delivery is ContractorDeliveryDataViewModel)
+            if (_delivery is ContractorDeliveryDataViewModel)
             {
                 tabpDeliveryData.Text = "Kontrahent Adres: Dostawy";
             }

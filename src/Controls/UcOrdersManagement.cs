@@ -481,8 +481,8 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
             if (error != null)
             {
                 MessageBox.Show(error, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                LogService os = new LogService();
-                os.ZapiszBlad(function, error);
+                LogService logService = new LogService();
+                logService.ZapiszBlad(function, error);
             }
         }
 
@@ -558,11 +558,11 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
             {
                 dgvOrderProducts.DataSource = null;
 
-                var fav = new OrderDetailsViewModel();
+                var emptyOrderDetailsVm = new OrderDetailsViewModel();
                 // Adding ReadOnlyAttribute to the instance makes the property grid show every
                 // property as read-only.
-                TypeDescriptor.AddAttributes((fav), new Attribute[] { new ReadOnlyAttribute(true) });
-                this.propGridOrderDetails.SelectedObject = fav;
+                TypeDescriptor.AddAttributes(emptyOrderDetailsVm, new Attribute[] { new ReadOnlyAttribute(true) });
+                this.propGridOrderDetails.SelectedObject = emptyOrderDetailsVm;
 
                 this.ucOrderAddressesDataLeft.ClearData();
 
@@ -585,7 +585,7 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
             dgvOrderProducts.DataSource = bsOrderProducts;
 
             var gridOrderDetailsVm = new OrderDetailsViewModel(order);
-            TypeDescriptor.AddAttributes((gridOrderDetailsVm), new Attribute[] { new ReadOnlyAttribute(true) });
+            TypeDescriptor.AddAttributes(gridOrderDetailsVm, new Attribute[] { new ReadOnlyAttribute(true) });
             this.propGridOrderDetails.SelectedObject = gridOrderDetailsVm;
 
             var deliveryDataVm = new OrderDeliveryDataViewModel(order);
@@ -801,14 +801,14 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
             }
             catch (InvalidDeveloperOperationException expectedEx)
             {
-                var _ls = new LogService();
-                _ls.ZapiszBlad("Baselinker - " + nameof(btnCreateReservation_Click), $"Tworzenie rezerwacji - InwalidDeveloperOperationExpectiom", expectedEx);
+                var logService = new LogService();
+                logService.ZapiszBlad("Baselinker - " + nameof(btnCreateReservation_Click), $"Tworzenie rezerwacji - InwalidDeveloperOperationExpectiom", expectedEx);
                 throw expectedEx;
             }
             catch (Exception ex)
             {
-                var _ls = new LogService();
-                _ls.ZapiszBlad("Baselinker - " + nameof(btnCreateReservation_Click), $"Tworzenie rezerwacji", ex);
+                var logService = new LogService();
+                logService.ZapiszBlad("Baselinker - " + nameof(btnCreateReservation_Click), $"Tworzenie rezerwacji", ex);
                 MessageBox.Show(ex.Message, STR_MSG_CAPTION_RESERVATION_PREPARE, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
@@ -833,9 +833,9 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
 
         private string GetReservationLockMessage(List<Order> orders, int[] orders_ids)
         {
-            var lockedByOtherStatus2 = orders.Where(o => orders_ids.Contains(o.OrderId));
+            var lockedOrders = orders.Where(o => orders_ids.Contains(o.OrderId));
             StringBuilder sb = new StringBuilder();
-            foreach (var lockedOrder in lockedByOtherStatus2)
+            foreach (var lockedOrder in lockedOrders)
             {
                 sb.AppendLine($"Zamówienie nr: {lockedOrder.OrderId} => Rezerwacja :{lockedOrder.ExtraField1}");
             }
@@ -916,8 +916,8 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
             catch (Exception ex)
             {
 
-                LogService ls = new LogService();
-                ls.ZapiszBlad("Baselinker - " + nameof(FilterOrders), "Filtrowanie zamówień", ex);
+                LogService logService = new LogService();
+                logService.ZapiszBlad("Baselinker - " + nameof(FilterOrders), "Filtrowanie zamówień", ex);
                 this.BindOrderListGridDataSouce(_orderListViewOriginalBindingSource);
             }
         }
@@ -1063,11 +1063,10 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
                 {
                     ShowMessage(nameof(GetInvoiceId), "Pobierz invoiceId", info);
                     return null;
-                };
+                }
             }
 
-            var invoiceId = invoices.Where(i => i.OrderId == orderId).Select(i => i.InvoiceId).FirstOrDefault();
-            return invoiceId;
+            return invoices.Where(i => i.OrderId == orderId).Select(i => i.InvoiceId).FirstOrDefault();
         }
 
         /// <summary>

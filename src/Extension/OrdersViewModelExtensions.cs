@@ -22,8 +22,8 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Extension
                 return;
             }
 
-            GALBEVIA.Integrations.BaseLinker.Services.Service.OrdersService OrdersService = new Services.Service.OrdersService();
-            var ids = OrdersService.GetContractorIdsByNip(orderSaleDocument.NIP);
+            var ordersService = new Services.Service.OrdersService();
+            var ids = ordersService.GetContractorIdsByNip(orderSaleDocument.NIP);
 
             if (ids != null && ids.Count() > 0)
             {
