@@ -3,6 +3,7 @@ using GALBEVIA.Integrations.BaseLinker.Common.Enums;
 using GALBEVIA.Integrations.BaseLinker.Common.Helpers;
 using GALBEVIA.Integrations.BaseLinker.Common.Interface;
 using GALBEVIA.Integrations.BaseLinker.GUI.Events;
+using GALBEVIA.Integrations.BaseLinker.GUI.Helpers;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -239,9 +240,7 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
             {
                 MainImageInfo.TempPath = MainImageInfo.OriginalPath;
             }
-            var shownImage = pbMainImage.Image;
-            pbMainImage.Image = Image.FromFile(MainImageInfo.TempPath);
-            shownImage?.Dispose();
+            Helpers_GUI.ReplaceImage(pbMainImage, Image.FromFile(MainImageInfo.TempPath));
             Invalidate();
         }
 
@@ -261,8 +260,6 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
                 if (imageType == ImageStringType.HttpUrl || imageType == ImageStringType.HttpsUrl)
                 {
                     MainImageInfo = new PictureGalleryImageInformation();
-                    // The image shown so far is let go once the new one is in place.
-                    var shownImage = pbMainImage.Image;
 
                     var url = _baseLinkerProductImages[0];
 
@@ -274,21 +271,18 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
                     // When the download yields no path, the placeholder picture is shown instead.
                     if (string.IsNullOrEmpty(MainImageInfo.TempPath))
                     {
-                        pbMainImage.Image = Properties.Resources.round_no_photography_white_48dp;
+                        Helpers_GUI.ReplaceImage(pbMainImage, Properties.Resources.round_no_photography_white_48dp);
                     }
                     else
                     {
-                        pbMainImage.Image = Image.FromFile(MainImageInfo.TempPath);
+                        Helpers_GUI.ReplaceImage(pbMainImage, Image.FromFile(MainImageInfo.TempPath));
                     }
-                    shownImage?.Dispose();
                 }
             }
             else
             {
                 // This is reached when there are no product images, or the array is null.
-                var shownImage = pbMainImage.Image;
-                pbMainImage.Image = Properties.Resources.round_no_photography_white_48dp;
-                shownImage?.Dispose();
+                Helpers_GUI.ReplaceImage(pbMainImage, Properties.Resources.round_no_photography_white_48dp);
             }
         }
 
@@ -398,9 +392,7 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
             //new MainImage is choosed by user
             MainImageInfo = picGalBaseLinker.SelectedImagesInformation.First();
             MainImageInfo.TempPath = MainImageInfo.OriginalPath;
-            var shownImage = pbMainImage.Image;
-            pbMainImage.Image = Image.FromFile(MainImageInfo.TempPath);
-            shownImage?.Dispose();
+            Helpers_GUI.ReplaceImage(pbMainImage, Image.FromFile(MainImageInfo.TempPath));
 
             //API overite first added image and set ist as main
             //So when we inster main image as first, we also need to

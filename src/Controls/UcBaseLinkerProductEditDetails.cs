@@ -15,6 +15,7 @@ using GALBEVIA.Integrations.BaseLinker.Common.Helpers;
 using GALBEVIA.Integrations.BaseLinker.Common.Interface;
 using GALBEVIA.Integrations.BaseLinker.GUI.Events;
 using GALBEVIA.Integrations.BaseLinker.GUI.Forms;
+using GALBEVIA.Integrations.BaseLinker.GUI.Helpers;
 using GALBEVIA.Integrations.BaseLinker.Services;
 
 namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
@@ -214,8 +215,6 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
             // with value -1, so an article rate of -1 selects that placeholder.
             cbTaxRate.SelectedItem = _taxRates.Where(x => x.Value == _article.TaxRate).FirstOrDefault();
 
-            // Every branch below shows a new picture, so the one shown so far is let go after it.
-            var shownImage = pbMainImage.Image;
             if (_article.Images != null && _article.Images.Count() > 0)
             {
                 ImageStringType type = ImageHelpers.GetImageStringType(_article.Images[0]);
@@ -231,26 +230,25 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
                     // placeholder icon is shown instead.
                     if (String.IsNullOrEmpty(MainImageInfo.TempPath))
                     {
-                        pbMainImage.Image = Properties.Resources.round_no_photography_white_48dp;
+                        Helpers_GUI.ReplaceImage(pbMainImage, Properties.Resources.round_no_photography_white_48dp);
                     }
                     else
                     {
-                        pbMainImage.Image = Image.FromFile(MainImageInfo.TempPath);
+                        Helpers_GUI.ReplaceImage(pbMainImage, Image.FromFile(MainImageInfo.TempPath));
                     }
                 }
                 else
                 {
                     MainImageInfo = new PictureGalleryImageInformation();
-                    pbMainImage.Image = Properties.Resources.round_no_photography_white_48dp;
+                    Helpers_GUI.ReplaceImage(pbMainImage, Properties.Resources.round_no_photography_white_48dp);
                 }
             }
             else
             {
                 // No earlier article's image stays behind for the preview.
                 MainImageInfo = new PictureGalleryImageInformation();
-                pbMainImage.Image = Properties.Resources.round_no_photography_white_48dp;
+                Helpers_GUI.ReplaceImage(pbMainImage, Properties.Resources.round_no_photography_white_48dp);
             }
-            shownImage?.Dispose();
 
             Refresh();
         }
@@ -270,9 +268,7 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Controls
             }
 
             // The picture is read from the local TempPath, as OriginalPath may be a web address.
-            var shownImage = pbMainImage.Image;
-            pbMainImage.Image = Image.FromFile(this.MainImageInfo.TempPath);
-            shownImage?.Dispose();
+            Helpers_GUI.ReplaceImage(pbMainImage, Image.FromFile(this.MainImageInfo.TempPath));
             Invalidate();
         }
 

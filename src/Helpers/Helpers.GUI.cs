@@ -1,5 +1,6 @@
 using GALBEVIA.Integrations.BaseLinker.Common.Entities;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -34,6 +35,17 @@ namespace GALBEVIA.Integrations.BaseLinker.GUI.Helpers
 
             return list.ToArray();
 
+        }
+
+        /// <summary>
+        /// Shows image in the picture box and disposes the image it showed before, once the new
+        /// one is in place.
+        /// </summary>
+        public static void ReplaceImage(PictureBox pictureBox, Image image)
+        {
+            var shownImage = pictureBox.Image;
+            pictureBox.Image = image;
+            shownImage?.Dispose();
         }
     }
 }
